@@ -1,0 +1,1209 @@
+using System;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Print1
+{
+	public partial class Form1 : System.Windows.Forms.Form
+	{
+	
+		//
+		// Returns -1 on error, 0 if successful
+		//
+		private int parseUstatusTimed(string s)
+		{
+			// A response can hold several PJL blocks separated by '@'. Only the first block
+			// containing "PJL INFO STATUS" is used, and only its "name=value" lines are kept.
+			string [] packages = s.Split('@');
+			foreach (string p in packages)
+			{
+				if (p.Contains("PJL INFO STATUS"))
+				{
+					string [] q = p.Split(new char[2] { '\r', '\n' });
+					textBoxUstatus.Clear();
+					foreach (string r in q)
+					{
+						if (r.IndexOf('=') >= 0)
+						{
+							textBoxUstatus.Text += r + "\r\n";
+						}
+					}
+					// Returns as soon as one status block has been shown, so any later status
+					// blocks are ignored.
+					return (0);
+				}
+			}
+			return (-1);
+		}
+
+		private void button1_Click(object sender, System.EventArgs e)
+		{
+			OpenFileDialog dlg = new OpenFileDialog();
+			if (System.Windows.Forms.DialogResult.OK == dlg.ShowDialog(this))
+			{
+				RawPrinterHelper.SendFileToPrinter(szPrinterName, dlg.FileName);
+			}
+		}
+
+		private void buttonCancel_Click(object sender, System.EventArgs e)
+		{
+			// Close the main application
+			Application.Exit();
+		}
+
+		private void buttonReadSensors_Click(object sender, System.EventArgs e)
+		{
+			// This prefix is the PJL Universal Exit Language sequence. It starts every command
+			// string sent in this form.
+			string PJL = "\x1b%-12345X";
+			string escCmd = "@PJL INFO SENSORS";
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd + "\r\n");
+			// GetResponse is given the command text without the prefix or line ending.
+			string response = GetResponse(escCmd);
+			if (response.Length > 0)
+			{
+				string[] line = response.Split('\n');
+				// A reply with only one line holds just the echoed command and no sensor values,
+				// so it is shown as an error.
+				if (line.Length >= 2)
+				{
+					textBoxSensors.Text = response.Replace("\n", "\r\n");
+				}
+				else
+				{
+					textBoxSensors.Text = "error";
+				}
+			}
+		}
+
+		private void buttonReadUsage_Click(object sender, System.EventArgs e)
+		{
+			string PJL = "\x1b%-12345X";
+			string escCmd = "@PJL INFO PAGECOUNT";
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd + "\r\n");
+			textSupplyLife.Clear();
+			textSupplyLife.Text = GetResponse(escCmd).Replace("\n", "\r\n");
+		}
+
+		private void buttonResetUsage_Click(object sender, System.EventArgs e)
+		{
+			string PJL = "\x1b%-12345X";
+			// The usage log file is deleted first. The SERVICE FIRMWARE command is sent after
+			// PJL_DELAY so the printer has finished the delete before it acts on the second
+			// command.
+			string escCmd = "@PJL FSDELETE NAME=\"a:/renrevo/config/usage.log\"\r\n";
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd);
+			Thread.Sleep(PJL_DELAY);
+			escCmd = "@PJL SERVICE FIRMWARE\r\n";
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd);
+		}
+
+		private void tabLegacy_Leave(object sender, System.EventArgs e)
+		{
+			buttonApply.Enabled = true;
+		}
+
+		private void buttonApply_Click(object sender, System.EventArgs e)
+		{
+			string PJL = "\x1b%-12345X";
+			// The solenoid and calibration commands are added to the same string as the legacy
+			// settings, so Apply sends only one job. Each have*Values flag is cleared afterwards,
+			// so those values must be read again before they can be applied a second time.
+			if (bSolenoidChanged)
+			{
+				applySolenoidSettings(ref PJL);
+				haveSolenoidValues = false;
+			}
+			if (bMediachanged)
+			{
+				applyCalibrationSettings(ref PJL);
+				haveMediaValues = false;
+			}
+			applyLegacySettings(ref PJL);
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL);
+			buttonApply.Enabled = false;
+		}
+
+		/// <summary>
+		/// Reads an optional '-', digits and at most one '.' run of digits. It stops at the first
+		/// other character, so a trailing inch mark such as 1.25 " is ignored. An empty string
+		/// gives 0. It never throws, so the catch blocks that use it only guard the rest of each
+		/// step.
+		/// </summary>
+		public static double ConvertToDouble(string s)
+		{
+			double result;
+			bool neg = false;
+			bool frac = false;
+			int frac_div = 1;
+			int frac_val = 0;
+
+			result = 0;
+			foreach (char c in s)
+			{
+				if (c >= '0' && c <= '9')
+				{
+					if (frac)
+					{
+						// The fraction digits are built up in base MAX_SOLENOID, not base 10.
+						frac_div *= MAX_SOLENOID;
+						frac_val = (MAX_SOLENOID * frac_val) + (c - '0');
+					}
+					else
+					{
+						result = (result * 10) + (c - '0');
+					}
+				}
+				else if (c == '-')
+				{
+					// A '-' anywhere before the stop character makes the result negative.
+					neg = true;
+				}
+				else if (c == '.')
+				{
+					frac = true;
+				}
+				else
+				{
+					break;
+				}
+			}
+			result += (frac_val / (double) frac_div);
+			return neg ? -result : result;
+		}
+
+		private void applyLegacySettings(ref string s)
+		{
+			if (!haveInfoLegacy)
+			{
+				return;
+			}
+
+			try
+			{
+				// The width and height text is in inches and is sent in 1/720 inch units. For
+				// example, 8.50 " becomes 6120.
+				int w = (int)(ConvertToDouble(textFormWidth.Text) * 720.0);
+				if (iFormWidth != w)
+				{
+					iFormWidth = w;
+					s += "@PJL DEFAULT PAPERWIDTH=" + w + "\r\n";
+				}
+			}
+			catch
+			{
+			}
+
+			try
+			{
+				int h = (int)(ConvertToDouble(textFormHeight.Text) * 720.0);
+				if (iFormHeight != h)
+				{
+					iFormHeight = h;
+					s += "@PJL DEFAULT PAPERLENGTH=" + h + "\r\n";
+				}
+			}
+			catch
+			{
+			}
+
+			try
+			{
+				// Margins are sent in 1/20 inch units. For example, 0.5 becomes 10, and the box is
+				// rewritten as "0.50 "". Values are truncated toward zero, so 0.53 becomes 10 too.
+				int i = (int)(ConvertToDouble(textTopMargin.Text) * 20.0);
+				textTopMargin.Text = String.Format("{0:0.00} \"", (i / 20.0));
+				if (iTopMargin != i)
+				{
+					iTopMargin = i;
+					s += "@PJL DEFAULT TOPMARGIN=" + i + "\r\n";
+				}
+			}
+			catch
+			{
+			}
+
+			try
+			{
+				int i = (int)(ConvertToDouble(textLeftMargin.Text) * 20.0);
+				textLeftMargin.Text = String.Format("{0:0.00} \"", (i / 20.0));
+				if (iLeftMargin != i)
+				{
+					iLeftMargin = i;
+					s += "@PJL DEFAULT LEFTMARGIN=" + i + "\r\n";
+				}
+			}
+			catch
+			{
+			}
+
+			try
+			{
+				int i = (int)(ConvertToDouble(textRightMargin.Text) * 20.0);
+				textRightMargin.Text = string.Format("{0:0.00} \"", (i / 20.0));
+				if (iRightMargin != i)
+				{
+					iRightMargin = i;
+					s += "@PJL DEFAULT RIGHTMARGIN=" + i + "\r\n";
+				}
+			}
+			catch
+			{
+			}
+
+			try
+			{
+				int i = (int)(ConvertToDouble(textBoxChars.Text));
+				textBoxChars.Text = String.Format("{0}", i);
+				if (iCharsWidth != i)
+				{
+					iCharsWidth = i;
+					s += "@PJL DEFAULT CHARSWIDTH=" + i + "\r\n";
+				}
+			}
+			catch
+			{
+			}
+
+			try
+			{
+				int i = (int)(ConvertToDouble(textBoxLines.Text));
+				textBoxLines.Text = String.Format("{0}", i);
+				if (iLinesLength != i)
+				{
+					iLinesLength = i;
+					s += "@PJL DEFAULT LINESLENGTH=" + i + "\r\n";
+				}
+			}
+			catch
+			{
+			}
+
+			try
+			{
+				// The quote mark is removed before parsing. The value is then scaled to 1/20 inch,
+				// the same as the margins.
+				int i = (int)(ConvertToDouble(textExtraSpacing.Text.Replace("\"", "")) * 20.0);
+				if (iLineSpacing != i)
+				{
+					iLineSpacing = i;
+					s += "@PJL DEFAULT EXTRALINESPACE=" + i + "\r\n";
+				}
+			}
+			catch
+			{
+			}
+
+			try
+			{
+				// The cache keeps the lower-case text, so different letter case still counts as a
+				// change. Only names ending in .bct or .bin are sent, with the 4-character
+				// extension removed. For example, "us.bct" is sent as "us".
+				if (sTable != textTable.Text)
+				{
+					sTable = textTable.Text.ToLower();
+					if (sTable.EndsWith(".bct") || sTable.EndsWith(".bin"))
+					{
+						s += "@PJL DEFAULT BRAILLETABLE=" + sTable.Substring(0, sTable.Length - 4) + "\r\n";
+					}
+				}
+			}
+			catch
+			{
+			}
+
+			try
+			{
+				// Index 0 maps to DRAFT and index 2 to BEST. Any other index, including -1 when
+				// nothing is selected, maps to STANDARD.
+				int i = (comboQuality.SelectedIndex == 0) ? 0 : (comboQuality.SelectedIndex == 2) ? 2 : 1;
+				if (iQuality != i)
+				{
+					iQuality = i;
+					s += "@PJL DEFAULT QUALITY=" + ((i == 2) ? "BEST" : (i == 0) ? "DRAFT" : "STANDARD") + "\r\n";
+				}
+			}
+			catch
+			{
+			}
+
+			try
+			{
+				// Duplex is fixed at SIMPLEX (0) here. It is sent only when the cached value
+				// differs.
+				int i = 0;
+				if (iDuplex != i)
+				{
+					iDuplex = i;
+					s += "@PJL DEFAULT DUPLEXMODE=" + ((i == 1) ? "LONGEDGE" : "SIMPLEX") + "\r\n";
+				}
+			}
+			catch
+			{
+			}
+
+			try
+			{
+				// Output face is fixed at 2. It is sent only when the cached value differs.
+				int i = 2;
+				if (iOutputFace != i)
+				{
+					iOutputFace = i;
+					s += "@PJL DEFAULT OUTPUTFACE="+i+"\r\n";
+				}
+			}
+			catch
+			{
+				// ignore
+			}
+
+			try
+			{
+				// Only index 1 selects 8-dot braille. Every other index gives 6.
+				int i = (comboBrailleDots.SelectedIndex == 1) ? 8 : 6;
+				if (iBrailleDots != i)
+				{
+					iBrailleDots = i;
+					s += "@PJL DEFAULT BRAILLEDOTS=" + i + "\r\n";
+				}
+			}
+			catch
+			{
+				// ignore
+			}
+
+			try
+			{
+				int i = comboBrailleForce.SelectedIndex;
+				if (iBrailleForce != i)
+				{
+					iBrailleForce = i;
+					// The force combo index order is 0 HIGH, 1 NORMAL, 2 LOW. The value is sent
+					// inside quotes.
+					s += "@PJL DEFAULT BRAILLEFORCE=\"" + ((i == 2) ? "LOW" : (i == 0) ? "HIGH" : "NORMAL") + "\"\r\n";
+				}
+			}
+			catch
+			{
+				// ignore
+			}
+
+			try
+			{
+				int i = comboGraphics.SelectedIndex;
+				// A command is sent only when index 0 or 1 disagrees with bGraphics. Any other
+				// index sends nothing but still sets bGraphics to false.
+				if ((bGraphics && i == 0) || (!bGraphics && i == 1))
+				{
+					s += "@PJL DEFAULT GRAPHICS=" + ((i == 1) ? "ON" : "OFF") + "\r\n";
+				}
+				bGraphics = (i == 1);
+			}
+			catch
+			{
+				// ignore
+			}
+
+			try
+			{
+				bool b = (checkAutoCr.Checked) ? true : false;
+				if (bAutoCr != b)
+				{
+					bAutoCr = b;
+					s += "@PJL DEFAULT AUTOCR=" + ((b) ? "ON" : "OFF") + "\r\n";
+				}
+			}
+			catch
+			{
+				// ignore
+			}
+
+			try
+			{
+				int i = comboMediaType.SelectedIndex;
+				if (iMediaType != i)
+				{
+					iMediaType = i;
+					s += "@PJL DEFAULT MEDIATYPE=" + ComboBoxIndexToString(i) + "\r\n";
+				}
+			}
+			catch
+			{
+				// ignore
+			}
+
+			try
+			{
+				int i = comboBrailleSpacing.SelectedIndex;
+				if (iSpacing != i)
+				{
+					iSpacing = i;
+					s += "@PJL DEFAULT SPACING=" + BrailleSpacingIntToString(i) + "\r\n";
+				}
+			}
+			catch
+			{
+				// ignore
+			}
+		}
+
+		/// <summary>
+		/// Every one of the 13 forces is always sent, not only the changed ones. A value outside
+		/// 0..20 is replaced with MAX_SOLENOID. A non-numeric box throws out of this method,
+		/// because there is no try here.
+		/// </summary>
+		private void applySolenoidSettings(ref string s)
+		{
+			if (!haveSolenoidValues)
+			{
+				return;
+			}
+			int iValue = 0;
+			TextBox[] twoDigitsTB =   new TextBox[6] { textSolenoid00, textSolenoid01, textSolenoid02, textSolenoid03, textSolenoid04, textSolenoid05 };
+			TextBox[] threeDigitsTB = new TextBox[7] { textSolenoid06, textSolenoid07, textSolenoid08, textSolenoid09, textSolenoid10, textSolenoid11, textSolenoid12 };
+
+			for (int i = 0; i < 6; i++)
+			{
+				iValue = (int)System.Convert.ToDouble(twoDigitsTB[i].Text);
+				if (iValue < 00 || iValue > 20)
+				{
+					iValue = MAX_SOLENOID;
+				}
+				s += "@PJL DEFAULT SOLFORCE" + String.Format("{0:D2}", i) + "=" + iValue + "\r\n";
+			}
+			for (int i = 6; i < 13; i++)
+			{
+				iValue = (int)System.Convert.ToDouble(threeDigitsTB[i - 6].Text);
+				if (iValue < 00 || iValue > 20)
+				{
+					iValue = MAX_SOLENOID;
+				}
+				s += "@PJL DEFAULT SOLFORCE" + String.Format("{0:D2}", i) + "=" + iValue + "\r\n";
+			}
+		}
+
+		/// <summary>
+		/// Only the media type selected in comboBoxMedia is written. Index 6 uses the CUSTOMMEDIA
+		/// names, whose front keys have no F suffix. These lines end with "\n" only, unlike the
+		/// legacy lines.
+		/// </summary>
+		private void applyCalibrationSettings(ref string s)
+		{
+			if (!haveMediaValues)
+			{
+				return;
+			}
+			try
+			{
+				int index = (int)comboBoxMedia.SelectedIndex;
+				iMediaMaxF[index] = (int)System.Convert.ToInt32(textMediaMaxFront.Text);
+				iMediaMinF[index] = (int)System.Convert.ToInt32(textMediaMinFront.Text);
+				iMediaMaxB[index] = (int)System.Convert.ToInt32(textMediaMaxBack.Text);
+				iMediaMinB[index] = (int)System.Convert.ToInt32(textMediaMinBack.Text);
+				if (index == 6)
+				{
+					s += "@PJL DEFAULT CUSTOMMEDIAMIN=" + iMediaMinF[index] + "\n";
+					s += "@PJL DEFAULT CUSTOMMEDIAMAX=" + iMediaMaxF[index] + "\n";
+					s += "@PJL DEFAULT CUSTOMMEDIAMINB=" + iMediaMinB[index] + "\n";
+					s += "@PJL DEFAULT CUSTOMMEDIAMAXB=" + iMediaMaxB[index] + "\n";
+				}
+				else
+				{ 
+					s += "@PJL DEFAULT " + pjlMediaTypeNames[index] + "MEDIAMINF=" + iMediaMinF[index] + "\n";
+					s += "@PJL DEFAULT " + pjlMediaTypeNames[index] + "MEDIAMAXF=" + iMediaMaxF[index] + "\n";
+					s += "@PJL DEFAULT " + pjlMediaTypeNames[index] + "MEDIAMINB=" + iMediaMinB[index] + "\n";
+					s += "@PJL DEFAULT " + pjlMediaTypeNames[index] + "MEDIAMAXB=" + iMediaMaxB[index] + "\n";
+				}
+			}
+			catch
+			{
+			}
+		}
+
+		private void tabMedia_Changed(object sender, System.EventArgs e)
+		{
+			if (!haveMediaValues)
+			{
+				return;
+			}
+			bMediachanged = true;
+			buttonApply.Enabled = true;
+		}
+
+		private void buttonOK_Click(object sender, System.EventArgs e)
+		{
+			if (buttonApply.Enabled)
+			{
+				buttonApply_Click(sender, e);  // equivalent to hitting Apply
+			}
+			Application.Exit();            // Close the main application
+		}
+
+		private void buttonResetSerialNumber_Click(object sender, System.EventArgs e)
+		{
+			string PJL = "\x1b%-12345X";
+			string escCmd = "@PJL SERVICE SNRESET\r\n";
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd);
+			textSerialNumber.Text = DINQUIRE("SERIALNUMBER");
+			buttonUpdateSerialNumber.Enabled = true;
+		}
+
+		private void buttonUpdateSerialNumber_Click(object sender, System.EventArgs e)
+		{
+			int len = textSerialNumber.Text.Length;
+			if (buttonUpdateSerialNumber.Text == "Get")
+			{
+				textSerialNumber.Text = DINQUIRE("SERIALNUMBER");
+				if (haveAdminRight)
+				{
+					buttonUpdateSerialNumber.Text = "Update";
+					buttonResetSerialNumber.Enabled = true;
+				}
+			}
+			else if (buttonUpdateSerialNumber.Text == "Update" && len > 0 && len <= 12)
+			{
+				string PJL = "\x1b%-12345X";
+				string escCmd = "@PJL DEFAULT SERIALNUMBER=";
+				escCmd += textSerialNumber.Text + "\r\n";
+				RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd);
+				if (haveAdminRight)
+				{
+					buttonUpdateSerialNumber.Text = "Get";
+					buttonResetSerialNumber.Enabled = true;
+				}
+			}
+		}
+
+		private void textSerialNumber_Changed(object sender, System.EventArgs e)
+		{
+			if (haveAdminRight)
+			{
+				buttonUpdateSerialNumber.Enabled = true;
+			}
+			else
+			{
+				buttonUpdateSerialNumber.Enabled = false;
+			}
+		}
+
+		private void buttonBrailleTables_Click(object sender, System.EventArgs e)
+		{
+			FormBrailleTable bt = new FormBrailleTable(szPrinterName, textTable.Text);
+			bt.Icon = this.Icon;
+			bt.ShowDialog();
+			textTable.Text = bt.TableText();
+		}
+
+		/// <summary>
+		/// With method 1 a name matches when s contains it, and the first match in the array wins.
+		/// Otherwise an exact match is required. Returns -1 when nothing matches.
+		/// </summary>
+		private int GetMediaTypeIndex(string s, string [] mtn, int method)
+		{
+			int index;
+
+			index = 0;
+			foreach (string x in mtn)
+			{
+				if ((method == 1) && s.Contains(x))
+				{
+					return (index);
+				}
+				else if (s.Equals(x))
+				{
+					return (index);
+				}
+				index++;
+			}
+			return (-1);
+		}
+
+		private void SetMediaTypeValue(string s, int value)
+		{
+			int i = GetMediaTypeIndex(s, pjlMediaTypeNames,1);
+			if (i < 0 || i >= 16)
+			{
+				// Do nothing
+				return;
+			}
+			// "MINB" and "MAXB" are tested before "MIN" and "MAX". Both back-side keys also
+			// contain the front substrings, so this order keeps them apart.
+			if (s.Contains("MINB"))
+			{
+				iMediaMinB[i] = value;
+			}
+			else if (s.Contains("MAXB"))
+			{
+				iMediaMaxB[i] = value;
+			}
+			else if (s.Contains("MIN"))
+			{
+				iMediaMinF[i] = value;
+			}
+			else if (s.Contains("MAX"))
+			{
+				iMediaMaxF[i] = value;
+			}
+		}
+
+		//
+		// Returns -1 on error, otherwise the number of values that are missing
+		//
+		private int ParseInfoMedia(string s)
+		{
+			string[] packages = s.Split('@');
+			int count = 0;
+			int bitfields = 0;
+
+			foreach (string p in packages)
+			{
+				if (p.Contains("PJL INFO MEDIA"))
+				{
+					string[] howmany = p.Split(new char[3] { '\r', '\n', '\f' });
+					string[] q = howmany[0].Split(new char[3] { ' ', '[', ']' });
+					try
+					{
+						int expectedCount = Convert.ToInt32(q[4]);
+						foreach (string r in howmany)
+						{
+							int k = r.IndexOf('=');
+							if (k >= 0)
+							{
+								string z = r.Substring(0, k).Replace("\t", "");
+								SetMediaTypeValue(z, Convert.ToInt32(r.Substring(k + 1)));
+								count++;
+							}
+						}
+						bitfields = expectedCount - count;
+					}
+					catch
+					{
+						continue;
+					}
+					return (bitfields);
+				}
+			}
+			return (-1);
+		}
+
+		private void buttonGetMedia_Click(object sender, System.EventArgs e)
+		{
+			string PJL = "\x1b%-12345X";
+			string escCmd = "@PJL INFO MEDIA";
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd + "\n");
+
+			string response = GetResponse(escCmd);
+			// Media editing is enabled only when the reply held exactly the expected number of
+			// values.
+			haveMediaValues = (ParseInfoMedia(response) == 0);
+			comboBoxMedia.Enabled = haveMediaValues;
+		}
+
+		private void buttonSolenoidVerification_Click(object sender, System.EventArgs e)
+		{
+			string PJL = "\x1b%-12345X";
+			string escCmd = "@PJL SERVICE VERIFICATION\r\n";
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd);
+		}
+
+		private void buttonMediaForce_Click(object sender, System.EventArgs e)
+		{
+			if (!comboBoxMedia.Enabled)
+			{
+				return;
+			}
+			int mt = comboBoxMedia.SelectedIndex;
+
+			if (mt < 0 || mt >= 16) return;
+
+			try
+			{
+				int minFront = (int)System.Convert.ToInt32(textMediaMinFront.Text);
+				int maxFront = (int)System.Convert.ToInt32(textMediaMaxFront.Text);
+				int minBack = (int)System.Convert.ToInt32(textMediaMinBack.Text);
+				int maxBack = (int)System.Convert.ToInt32(textMediaMaxBack.Text);
+				if (doMediaForceCalibration(mt, comboBoxMedia.SelectedItem.ToString(), ref minFront, ref maxFront, ref minBack, ref maxBack) == DialogResult.OK)
+				{
+					textMediaMinFront.Text = minFront.ToString();
+					textMediaMaxFront.Text = maxFront.ToString();
+					textMediaMinBack.Text = minBack.ToString();
+					textMediaMaxBack.Text = maxBack.ToString();
+				}
+			}
+			catch
+			{
+			}
+		}
+
+		private DialogResult doMediaForceCalibration(int mt, string text, ref int minf, ref int maxf, ref int minb, ref int maxb)
+		{
+			string PJL;
+			DialogResult dr;
+			// When all four values are zero there is nothing to calibrate, so Abort is returned
+			// before any dialog opens.
+			if (minf == 0 && maxf == 0 && minb == 0 && maxb == 0)
+			{
+				return DialogResult.Abort;
+			}
+
+			RogueToolbox.MediaPageCalibrator mpca = new RogueToolbox.MediaPageCalibrator(szPrinterName, text);
+			mpca.Icon = this.Icon;
+			mpca.mediaType = pclMediaTypeID[mt];
+			mpca.mediaMinF = minf;
+			mpca.mediaMaxF = maxf;
+			mpca.mediaMinB = minb;
+			mpca.mediaMaxB = maxb;
+			dr = mpca.ShowDialog();
+			if (dr == DialogResult.OK)
+			{
+				// Marks the media tab as changed. This has an effect only when haveMediaValues is
+				// set. The new values are then sent at once, as well as being copied back to the
+				// caller.
+				tabMedia_Changed(null, null);
+				PJL = "\x1b%-12345X";
+
+				if (mt == 6)
+				{
+					PJL += "@PJL DEFAULT CUSTOMMEDIAMIN=" + mpca.mediaMinF + "\n";
+					PJL += "@PJL DEFAULT CUSTOMMEDIAMAX=" + mpca.mediaMaxF + "\n";
+					PJL += "@PJL DEFAULT CUSTOMMEDIAMINB=" + mpca.mediaMinB + "\n";
+					PJL += "@PJL DEFAULT CUSTOMMEDIAMAXB=" + mpca.mediaMaxB + "\n";
+				}
+				else
+				{
+					PJL += "@PJL DEFAULT " + pjlMediaTypeNames[mt] + "MEDIAMINF=" + mpca.mediaMinF + "\n";
+					PJL += "@PJL DEFAULT " + pjlMediaTypeNames[mt] + "MEDIAMAXF=" + mpca.mediaMaxF + "\n";
+					PJL += "@PJL DEFAULT " + pjlMediaTypeNames[mt] + "MEDIAMINB=" + mpca.mediaMinB + "\n";
+					PJL += "@PJL DEFAULT " + pjlMediaTypeNames[mt] + "MEDIAMAXB=" + mpca.mediaMaxB + "\n";
+				}
+				RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL);
+				minf = mpca.mediaMinF;
+				maxf = mpca.mediaMaxF;
+				minb = mpca.mediaMinB;
+				maxb = mpca.mediaMaxB;
+			}
+			return (dr);
+		}
+
+		private void comboPrinters_Changed(object sender, System.EventArgs e)
+		{
+			int i = comboPrinters.SelectedIndex;
+			string s = comboPrinters.SelectedItem.ToString();
+			szPrinterName = s;
+			Microsoft.Win32.RegistryKey curUser = Microsoft.Win32.Registry.CurrentUser;
+			try
+			{
+				// The chosen printer is stored per user in the registry. A registry failure is
+				// ignored, and the selection stays in effect for this run.
+				Microsoft.Win32.RegistryKey ssKey = curUser.CreateSubKey(
+						@"SOFTWARE\RenreVo\RogueToolbox");
+				ssKey.SetValue("CurrentPrinter", szPrinterName, Microsoft.Win32.RegistryValueKind.String);
+			}
+			catch { }
+		}
+
+		private void comboPaperSize_Changed(object sender, System.EventArgs e)
+		{
+			foreach (foo z in fooPaperSizes)
+			{
+				// The last entry in the list is a user-defined size. It leaves the width and
+				// height boxes as they are.
+				if (comboPaperSize.SelectedIndex == comboPaperSize.Items.Count - 1)
+				{
+					break;
+				}
+				// This is a reference comparison. It depends on the combo items being the same
+				// string objects as the szId values.
+				if ((object)z.szId == comboPaperSize.SelectedItem)
+				{
+					// Paper size points are in 1/20 inch units. For example, 170 becomes "8.50 "".
+					textFormWidth.Text = String.Format("{0:0.00} \"", (z.pt.X / 20.0));
+					textFormHeight.Text = String.Format("{0:0.00} \"", (z.pt.Y / 20.0));
+					break;
+				}
+			}
+		}
+
+		private void buttonTestPage_Click(object sender, System.EventArgs e)
+		{
+			string PJL = "\x1b%-12345X";
+			string escCmd = "@PJL SERVICE TESTPAGE\r\n";
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd);
+		}
+
+		private void buttonUstatus_Click(object sender, System.EventArgs e)
+		{
+			string PJL = "\x1b%-12345X";
+			string escCmd = "@PJL USTATUS DEVICE";
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd + "\r\n");
+			textBoxUstatus.Text = GetResponse(escCmd).Replace("\n", "\r\n");
+		}
+
+		private void buttonBeep_Click(object sender, System.EventArgs e)
+		{
+			string PJL = "\x1b%-12345X";
+			string escCmd = "@PJL SERVICE BEEP\r\n";
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd);
+		}
+
+		private void tabSolenoids_Enter(object sender, System.EventArgs e)
+		{
+			if (!haveSolenoidValues)
+			{
+				// get values
+				getSolenoidValues3();
+			}
+			// The boxes show "?" when no values were read. The form is refreshed after each box so
+			// the placeholders appear one at a time.
+			if (textSolenoid00.Text == "")
+			{
+				textSolenoid00.Text = "?"; this.Refresh();
+				textSolenoid01.Text = "?"; this.Refresh();
+				textSolenoid02.Text = "?"; this.Refresh();
+				textSolenoid03.Text = "?"; this.Refresh();
+				textSolenoid04.Text = "?"; this.Refresh();
+				textSolenoid05.Text = "?"; this.Refresh();
+				textSolenoid06.Text = "?"; this.Refresh();
+				textSolenoid07.Text = "?"; this.Refresh();
+				textSolenoid08.Text = "?"; this.Refresh();
+				textSolenoid09.Text = "?"; this.Refresh();
+				textSolenoid10.Text = "?"; this.Refresh();
+				textSolenoid11.Text = "?"; this.Refresh();
+				textSolenoid12.Text = "?";
+			}
+		}
+
+		private void getSolenoidValues3()
+		{
+			TextBox[] allTB = new TextBox[13] { 
+				textSolenoid00, textSolenoid01, textSolenoid02, textSolenoid03, textSolenoid04, textSolenoid05, textSolenoid06, 
+				textSolenoid07, textSolenoid08, textSolenoid09, textSolenoid10, textSolenoid11, textSolenoid12 };
+			int count = 0;
+			string PJL;
+
+			PJL = "\x1b%-12345X";
+			string escCmd = "@PJL INFO SOLENOIDS";
+
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd + "\n");
+
+			string response = GetResponse(escCmd);
+			if (response.Length > 0)
+			{
+				string[] line = response.Split(new char[3] { '\r', '\n', '\f' });
+
+				// A valid reply splits into exactly 15 lines. Any other count is ignored, and
+				// haveSolenoidValues keeps its earlier value.
+				if (line.Length != 15)
+				{
+					return;
+				}
+				foreach (string s in line)
+				{
+					int k = s.IndexOf('=');
+					if (k >= 2 && s.Contains("SOLFORCE"))
+					{
+						// The two characters before '=' give the solenoid number. For example,
+						// "SOLFORCE07=12" sets box 7 to 12. Values are accepted only when both
+						// parts parse as non-negative numbers.
+						string s1 = s.Substring(k - 2, 2);
+						int set = -1;
+						Int32.TryParse(s1, out set);
+						int v = -1;
+						Int32.TryParse(s.Substring(k + 1), out v);
+						if (v >= 0 && set >= 0)
+						{
+							allTB[set].Text = String.Format("{0}", v);
+							count++;
+						}
+					}
+				}
+				// Values count as read only when all 13 arrived. This is also what makes later
+				// edits set bSolenoidChanged.
+				haveSolenoidValues = (count == 13);
+			}
+		}
+
+		private int parseVersionInfo(string szVersionInfo)
+		{
+			// The text is split on '@' and form feed, and '@' is added back to each piece. Lines
+			// where '=' comes before index 2 are skipped. The return value is how many known
+			// fields were shown.
+			string[] packages = szVersionInfo.Split(new char[3] { '@', '\f', '\x0c' });
+			int parsed = 0;
+			foreach (string p in packages)
+			{
+				string[] q = ("@" + p).Split(new char[2] { '\r', '\n' });
+				foreach (string r in q)
+				{
+					int k = r.IndexOf('=');
+					string s;
+					if (k < 2)
+					{
+						continue; // expect something like 04 or 05 before the equal sign
+					}
+					if (r.Contains("MODEL"))
+					{
+						s = r.Substring(k + 1);
+						labelModelName.Text = s;
+						parsed++;
+					}
+					else if (r.Contains("REVDATE"))
+					{
+						s = r.Substring(k + 1);
+						labelAtmel.Text = s;
+						parsed++;
+					}
+					else if (r.Contains("SERIALNUMBER"))
+					{
+						s = r.Substring(k + 1);
+						labelSerialNumber.Text = s;
+						parsed++;
+					}
+					else if (r.Contains("STM8DATE"))
+					{
+						s = r.Substring(k + 1);
+						labelSTM8.Text = s;
+						parsed++;
+					}
+					else if (r.Contains("FWPRIMARY"))
+					{
+						s = r.Substring(k + 1); 
+						labelFirmware.Text = s;
+						parsed++;   
+					}
+					else if (r.Contains("FWSECONDARY"))
+					{
+						s = r.Substring(k + 1);
+						labelSTM8Ver.Text = s;
+						parsed++;
+					}
+					else
+					{
+						continue;
+					}
+				}
+			}
+			return (parsed);
+		}
+
+		private int parseSolenoidValues(string s)
+		{
+			TextBox[] allTB = new TextBox[13] { 
+				textSolenoid00, textSolenoid01, textSolenoid02, textSolenoid03, textSolenoid04, textSolenoid05, textSolenoid06,
+				textSolenoid07, textSolenoid08, textSolenoid09, textSolenoid10, textSolenoid11, textSolenoid12 };
+			string[] packages = s.Split('@');
+			for (int l = 0; l < packages.Length; ++l)
+			{
+				string[] q = packages[l].Split(new char[3] { '\r', '\n', ' ' });
+				break;
+			}
+			return (0);
+		}
+
+		private void textSolenoid00_TextChanged(object sender, System.EventArgs e)
+		{
+			if (!haveSolenoidValues)
+			{
+				return;
+			}
+			bSolenoidChanged = true;
+			buttonApply.Enabled = true;
+		}
+
+		private void button2_Click(object sender, System.EventArgs e)
+		{
+			getSolenoidValues3();
+			buttonApply.Enabled = true;
+		}
+
+		private string DINQUIRE(string escCmdString)
+		{
+			string PJL = "\x1b%-12345X";
+			string escCmd = "@PJL DINQUIRE " + escCmdString;
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd + "\n");
+
+			string response = GetResponse(escCmd);
+			if (response.Length > 0)
+			{
+				// The second line of the reply holds the value. Carriage returns and form feeds
+				// are removed from it. An empty or one-line reply gives "".
+				string[] line = response.Split('\n');
+				if (line.Length >= 2)
+				{
+					line[1] = line[1].Replace("\r", "");
+					line[1] = line[1].Replace("\f", "");
+					return (line[1]);
+				}
+			}
+			return ("");
+		}
+
+		private string INQUIRE(string escCmdString)
+		{
+			string PJL = "\x1b%-12345X";
+			string escCmd = "@PJL INQUIRE " + escCmdString;
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd + "\n");
+
+			string response = GetResponse(escCmd);
+			if (response.Length > 0)
+			{
+				// Same as DINQUIRE, except the value line is returned without removing carriage
+				// returns or form feeds.
+				string[] line = response.Split('\n');
+				if (line.Length >= 2)
+				{
+					return (line[1]);
+				}
+			}
+			return ("");
+		}
+
+		private void buttonHomePosition_Click(object sender, System.EventArgs e)
+		{
+			if (textHomePosition.Text != "")
+			{
+				string PJL = "\x1b%-12345X";
+				string escCmd = "@PJL DEFAULT HOMEPOS=" + textHomePosition.Text + "\r\n";
+				RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd);
+			}
+			// The value is always read back afterwards, so the box shows what the printer actually
+			// stored.
+			textHomePosition.Text = DINQUIRE("HOMEPOS");
+		}
+
+		private void buttonPaperSenserPosition_Click(object sender, System.EventArgs e)
+		{
+			if (textPaperPosition.Text != "")
+			{
+				string PJL = "\x1b%-12345X";
+				string escCmd = "@PJL DEFAULT PAPERSENSEPOS=" + textPaperPosition.Text + "\r\n";
+				RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd);
+			}
+			textPaperPosition.Text = DINQUIRE("PAPERSENSEPOS");
+		}
+
+		private void init_Services()
+		{
+			int i;
+			// The variable list is filled only once. tabService_Enter sets haveServiceVariables
+			// after the first call.
+			if (haveServiceVariables)
+			{
+				return;
+			}
+
+			string s = "";
+			int count = ColumbiaFirmware.GetLength();
+			for (i = 0; i < count; i++)
+			{
+				s = ColumbiaFirmware.GetString(i);
+				comboVariables.Items.Add(s);
+			}
+
+			if (textSerialNumber.Text.Length == 0)
+			{
+				buttonUpdateSerialNumber.Text = "Get";
+				buttonResetSerialNumber.Enabled = false;
+			}
+			else if (haveAdminRight)
+			{
+				buttonUpdateSerialNumber.Text = "Update";
+				buttonResetSerialNumber.Enabled = true;
+			}
+		}
+
+		private void comboVariables_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			int i = comboVariables.SelectedIndex;
+			string s = "";
+			if (ColumbiaFirmware.GetSettable(i))
+			{
+				buttonSet.Enabled = true;
+			}
+			else
+			{
+				buttonSet.Enabled = false;
+			}
+			s = ColumbiaFirmware.GetString(i);
+			string z = DINQUIRE(s);
+			textValue.Text = z;
+		}
+
+		private void tabService_Enter(object sender, System.EventArgs e)
+		{
+			if (!haveServiceVariables)
+			{
+				init_Services();
+			}
+			haveServiceVariables = true;
+			if (textSerialNumber.Text.Length == 0)
+			{
+				buttonUpdateSerialNumber.Text = "Get";
+				buttonUpdateSerialNumber.Enabled = true;
+			}
+		}
+
+		private void buttonSet_Click(object sender, System.EventArgs e)
+		{
+			if (textValue.Text == "")
+			{
+				return;
+			}
+			int i = comboVariables.SelectedIndex;
+			if (i < 0)
+			{
+				return;
+			}
+			string s = ColumbiaFirmware.GetString(i);
+			string c = "";
+			if (!ColumbiaFirmware.GetSettable(i))
+			{
+				return;
+			}
+			if (s.Equals("MODEL"))
+			{
+				// Each model number is preceded by the matching feed-mode service command. An
+				// unlisted model leaves c empty, so an empty string is sent.
+				if (textValue.Text.Equals("131201"))
+				{
+					c = "\x1b%-12345X@PJL SERVICE TRACTORFEED\r\n"+
+						"\x1b%-12345X@PJL DEFAULT MODEL=\"131201\"\r\n";
+				}
+				else if (textValue.Text.Equals("131202"))
+				{
+					c = "\x1b%-12345X@PJL SERVICE SINGLESHEET\r\n" +
+						"\x1b%-12345X@PJL DEFAULT MODEL=\"131202\"\r\n";
+				}
+				else if (textValue.Text.Equals("131203"))
+				{
+					c = "\x1b%-12345X@PJL SERVICE TRACTORFEED\r\n" +
+						"\x1b%-12345X@PJL DEFAULT MODEL=\"131203\"\r\n";
+				}
+				else if (textValue.Text.Equals("131204"))
+				{
+					c = "\x1b%-12345X@PJL SERVICE SINGLESHEET\r\n" +
+						"\x1b%-12345X@PJL DEFAULT MODEL=\"131204\"\r\n";
+				}
+				else if (textValue.Text.Equals("131205"))
+				{
+					c = "\x1b%-12345X@PJL SERVICE TRACTORFEED\r\n" +
+						"\x1b%-12345X@PJL DEFAULT MODEL=\"131205\"\r\n";
+				}
+				else if (textValue.Text.Equals("131206"))
+				{
+					c = "\x1b%-12345X@PJL SERVICE SINGLESHEET\r\n" +
+						"\x1b%-12345X@PJL DEFAULT MODEL=\"131206\"\r\n";
+				}
+			}
+			else
+			{
+				c = "\x1b%-12345X@PJL DEFAULT " + s + "=" + textValue.Text + "\r\n";
+			}
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, c);
+			// The value is read back so the box shows the printer's stored value.
+			textValue.Text = DINQUIRE(s);
+		}
+	}
+}
