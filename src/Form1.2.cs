@@ -1,6 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.IO;
+using System.Net;
+using System.Net.NetworkInformation;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -806,7 +811,7 @@ namespace Print1
 
 		private void comboPaperSize_Changed(object sender, System.EventArgs e)
 		{
-			foreach (foo z in fooPaperSizes)
+			foreach (PaperSize z in fooPaperSizes)
 			{
 				// The last entry in the list is a user-defined size. It leaves the width and
 				// height boxes as they are.
@@ -1204,6 +1209,500 @@ namespace Print1
 			RawPrinterHelper.SendStringToPrinter(szPrinterName, c);
 			// The value is read back so the box shows the printer's stored value.
 			textValue.Text = DINQUIRE(s);
+		}
+
+		private void Form1_Load(object sender, System.EventArgs e)
+		{
+			initPrintersComboBox();
+		}
+
+		private void buttonEcho_Click(object sender, System.EventArgs e)
+		{
+			string PJL = "\x1b%-12345X";
+			string escCmd = "@PJL ECHO " + textBox1.Text;
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd + "\r\n");
+			string response = GetResponse(escCmd);
+			// The echoed text follows "@PJL ECHO " on the first line of the answer.
+			textBox2.Text = (response.Length > 0) ? response.Split('\n')[0].Substring("@PJL ECHO ".Length) : "";
+		}
+
+		/// <summary>
+		/// Prints the test page Repeats times, Page Time seconds apart, and after each page shows
+		/// the temperatures that INFO SENSORS gives: solenoids 0 and 1, then the board.
+		/// </summary>
+		private void buttonLifeTest_Click(object sender, System.EventArgs e)
+		{
+			int repeats = SafeConvertInt32(textBox3.Text);
+			int pageTime = SafeConvertInt32(textBox4.Text);
+			for (int i = 0; i < repeats; i++)
+			{
+				if (i > 0)
+				{
+					Thread.Sleep(pageTime * 1000);
+				}
+				buttonTestPage_Click(sender, e);
+
+				string PJL = "\x1b%-12345X";
+				string escCmd = "@PJL INFO SENSORS";
+				RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd + "\r\n");
+				try
+				{
+					// parseInfoSensors throws on a value that is not a number.
+					if (parseInfoSensors(GetResponse(escCmd)) >= 0)
+					{
+						textBox5.Text = String.Format("{0}/{1}/{2}", iSolTemperature0, iSolTemperature1, iPcbTemperature);
+						textBox5.Refresh();
+					}
+				}
+				catch
+				{
+				}
+			}
+		}
+
+		private void tabNetwork_Enter(object sender, System.EventArgs e)
+		{
+			iNetworkDHCP = ConvertPJLBoolean(DINQUIRE("DHCP")) ? 1 : 0;
+			radioButtonDHCP.Checked = (iNetworkDHCP == 1);
+			radioButtonStatic.Checked = (iNetworkDHCP == 0);
+			textBoxIPAddress.Text = DINQUIRE("IPADDRESS");
+			textBoxSubnetMask.Text = DINQUIRE("SUBNET");
+			textBoxGateway.Text = DINQUIRE("GATEWAY");
+			textBoxMacAddress.Text = DINQUIRE("MACPHY");
+		}
+
+		private void radioButtonDHCP_CheckedChanged(object sender, System.EventArgs e)
+		{
+			// The addresses are typed only for a static address.
+			textBoxIPAddress.Enabled = textBoxSubnetMask.Enabled = textBoxGateway.Enabled = !radioButtonDHCP.Checked;
+		}
+
+		/// <summary>
+		/// The IP address, subnet mask and gateway boxes each hold a dotted IPv4 address.
+		/// </summary>
+		private void textBoxIPAddress_Leave(object sender, System.EventArgs e)
+		{
+			TextBox box = (TextBox)sender;
+			IPAddress address;
+			// IPAddress.TryParse also takes shortened forms such as 192.168.1, so four parts are
+			// required as well.
+			if (box.Text.Split('.').Length != 4 || !IPAddress.TryParse(box.Text, out address))
+			{
+				MessageBox.Show(this, "\"" + box.Text + "\" is not an IPv4 address such as 192.168.1.20.", Text);
+			}
+		}
+
+		private void buttonIpAddrApply_Click(object sender, System.EventArgs e)
+		{
+			string PJL = "\x1b%-12345X";
+			string escCmd = "@PJL DEFAULT DHCP=" + (radioButtonDHCP.Checked ? "ON" : "OFF") + "\r\n";
+			if (!radioButtonDHCP.Checked)
+			{
+				escCmd += "@PJL DEFAULT IPADDRESS=" + textBoxIPAddress.Text + "\r\n";
+				escCmd += "@PJL DEFAULT SUBNET=" + textBoxSubnetMask.Text + "\r\n";
+				escCmd += "@PJL DEFAULT GATEWAY=" + textBoxGateway.Text + "\r\n";
+			}
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd);
+			// Read back, so the boxes show what the printer stored.
+			tabNetwork_Enter(sender, e);
+		}
+
+		private void buttonInfoNetwork_Click(object sender, System.EventArgs e)
+		{
+			string PJL = "\x1b%-12345X";
+			string escCmd = "@PJL INFO NETWORK";
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd + "\r\n");
+			string response = GetResponse(escCmd);
+			textBoxInfoNetwork.Text = response.Replace("\n", "\r\n");
+			iNetworkUp = response.Contains("LINK=UP") ? 1 : 0;
+		}
+
+		/// <summary>
+		/// Only an address in the range label26 shows, 00:50:C2:7C:B0:00 to 00:50:C2:7C:BF:FF, is
+		/// sent; it is read back afterwards.
+		/// </summary>
+		private void buttonSetMAC_Click(object sender, System.EventArgs e)
+		{
+			byte[] mac = new byte[0];
+			try
+			{
+				// PhysicalAddress takes the bytes as upper-case hex pairs joined with '-'.
+				mac = PhysicalAddress.Parse(textBoxMacAddress.Text.Trim().ToUpper().Replace(':', '-')).GetAddressBytes();
+			}
+			catch
+			{
+			}
+			long value = 0;
+			foreach (byte b in mac)
+			{
+				value = (value << 8) | b;
+			}
+			if (mac.Length != 6 || value < 0x0050C27CB000 || value > 0x0050C27CBFFF)
+			{
+				MessageBox.Show(this, "\"" + textBoxMacAddress.Text + "\" is not in the range 00:50:C2:7C:B0:00 to 00:50:C2:7C:BF:FF.", Text);
+				return;
+			}
+			string PJL = "\x1b%-12345X";
+			string escCmd = "@PJL DEFAULT MACPHY=" + BitConverter.ToString(mac).Replace('-', ':') + "\r\n";
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd);
+			textBoxMacAddress.Text = DINQUIRE("MACPHY");
+		}
+
+		private void label26_Click(object sender, System.EventArgs e)
+		{
+			textBoxMacAddress.Text = "00:50:C2:7C:B0:00";
+		}
+
+		/// <summary>
+		/// As tabLegacy_Leave on the Legacy tab: what the boxes hold when the tab is left is a
+		/// change for Apply.
+		/// </summary>
+		private void tabMedia_Leave(object sender, System.EventArgs e)
+		{
+			tabMedia_Changed(sender, e);
+		}
+
+		private void showMediaValues(int index)
+		{
+			textMediaMinFront.Text = iMediaMinF[index].ToString();
+			textMediaMaxFront.Text = iMediaMaxF[index].ToString();
+			textMediaMinBack.Text = iMediaMinB[index].ToString();
+			textMediaMaxBack.Text = iMediaMaxB[index].ToString();
+		}
+
+		private void comboBoxMedia_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			showMediaValues(comboBoxMedia.SelectedIndex);
+			// With a media chosen, another media's values can be copied into it.
+			comboBoxFrom.Enabled = buttonCopyFrom.Enabled = true;
+		}
+
+		private void buttonCopyFrom_Click(object sender, System.EventArgs e)
+		{
+			showMediaValues(comboBoxFrom.SelectedIndex);
+			tabMedia_Changed(sender, e);
+		}
+
+		private void tabAlignEnter(object sender, System.EventArgs e)
+		{
+			textHomePosition.Text = DINQUIRE("HOMEPOS");
+			textPaperPosition.Text = DINQUIRE("PAPERSENSEPOS");
+			textTearoff.Text = DINQUIRE("TEAROFFPOS");
+			textSkew.Text = DINQUIRE("SKEW");
+			dPrintSkew = (decimal)ConvertToDouble(textSkew.Text);
+		}
+
+		private void buttonTearOff_Click(object sender, System.EventArgs e)
+		{
+			if (textTearoff.Text != "")
+			{
+				string PJL = "\x1b%-12345X";
+				string escCmd = "@PJL DEFAULT TEAROFFPOS=" + textTearoff.Text + "\r\n";
+				RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd);
+			}
+			textTearoff.Text = DINQUIRE("TEAROFFPOS");
+		}
+
+		/// <summary>
+		/// Tidies the number typed into the box being left: a whole number, or in the best-line box
+		/// a line from 1 to 13 with one decimal, as label2 asks. An empty box stays empty, so its
+		/// button only reads.
+		/// </summary>
+		private void textAlignment_Leave(object sender, System.EventArgs e)
+		{
+			TextBox box = (TextBox)sender;
+			if (box.Text == "")
+			{
+				return;
+			}
+			double value = ConvertToDouble(box.Text);
+			if (box == textBestSkew)
+			{
+				box.Text = String.Format("{0:0.0}", Math.Min(13.0, Math.Max(1.0, value)));
+			}
+			else
+			{
+				box.Text = String.Format("{0}", (int)value);
+			}
+		}
+
+		private void buttonSkew_Click(object sender, System.EventArgs e)
+		{
+			string PJL = "\x1b%-12345X";
+			string escCmd = "@PJL SERVICE SKEWCALIBRATION\r\n";
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd);
+		}
+
+		private void button3_Click(object sender, System.EventArgs e)
+		{
+			string PJL = "\x1b%-12345X";
+			string escCmd = "@PJL SERVICE SKEWVERIFICATION\r\n";
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd);
+		}
+
+		/// <summary>
+		/// On the skew calibration page line 7 is the current skew, and each line away from it is
+		/// SKEW_FACTOR steps of skew: the best line typed gives the new SKEW.
+		/// </summary>
+		private void buttonSkewCalibration_Click(object sender, System.EventArgs e)
+		{
+			double bestLine = ConvertToDouble(textBestSkew.Text);
+			if (bestLine < 1 || bestLine > 13)
+			{
+				return;
+			}
+			decimal skew = Math.Round(dPrintSkew + ((decimal)bestLine - 7) * SKEW_FACTOR);
+			string PJL = "\x1b%-12345X";
+			string escCmd = "@PJL DEFAULT SKEW=" + skew + "\r\n";
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd);
+			textSkew.Text = DINQUIRE("SKEW");
+			dPrintSkew = (decimal)ConvertToDouble(textSkew.Text);
+		}
+
+		/// <summary>
+		/// FSDIRLIST of a folder on the printer's file system: the entry lines of the answer, as
+		/// "name TYPE=DIR" or "name TYPE=FILE SIZE=123".
+		/// </summary>
+		internal static List<string> FSDirList(string printerName, string dir)
+		{
+			string PJL = "\x1b%-12345X";
+			string escCmd = "@PJL FSDIRLIST NAME=\"" + dir + "\" ENTRY=1 COUNT=65535";
+			RawPrinterHelper.SendStringToPrinter(printerName, PJL + escCmd + "\r\n");
+			List<string> entries = new List<string>();
+			foreach (string line in GetResponse(printerName, escCmd).Split('\n'))
+			{
+				if (line.Contains(" TYPE="))
+				{
+					entries.Add(line);
+				}
+			}
+			return entries;
+		}
+
+		/// <summary>
+		/// The command that stores a local file in a folder of the printer's file system; the
+		/// file's bytes follow it.
+		/// </summary>
+		private static string FSDownloadCommand(string path, string dir)
+		{
+			return "\x1b%-12345X@PJL FSDOWNLOAD FORMAT:BINARY SIZE=" + new FileInfo(path).Length + " NAME=\"" + dir + Path.GetFileName(path) + "\"\r\n";
+		}
+
+		/// <summary>
+		/// The file's bytes go out through SendFileToPrinter, so binary data keeps every byte.
+		/// </summary>
+		private void writeFileToPrinter(string path, string dir)
+		{
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, FSDownloadCommand(path, dir));
+			RawPrinterHelper.SendFileToPrinter(szPrinterName, path);
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, "\x1b%-12345X");
+		}
+
+		private void tabFiles_Enter(object sender, System.EventArgs e)
+		{
+			textLanguage.Text = DINQUIRE("LANGUAGE");
+			buttonFSDirList_Click(sender, e);
+		}
+
+		private void buttonFSDirList_Click(object sender, System.EventArgs e)
+		{
+			List<string> entries = FSDirList(szPrinterName, textSD_Dir.Text);
+			textSD_Files.Text = String.Join("\r\n", entries);
+			comboFileSelection.Items.Clear();
+			foreach (string entry in entries)
+			{
+				if (entry.Contains("TYPE=FILE"))
+				{
+					comboFileSelection.Items.Add(entry.Substring(0, entry.IndexOf(" TYPE=")));
+				}
+			}
+		}
+
+		/// <summary>
+		/// The printer's test page command (SERVICE TESTPAGE) prints the file that the firmware's
+		/// path variable TEMPFILE names.
+		/// </summary>
+		private void buttonPrintFile_Click(object sender, System.EventArgs e)
+		{
+			string PJL = "\x1b%-12345X";
+			string escCmd = "@PJL DEFAULT TEMPFILE=\"" + textSD_Dir.Text + comboFileSelection.Text + "\"\r\n";
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd);
+		}
+
+		private void buttonCopy_Click(object sender, System.EventArgs e)
+		{
+			OpenFileDialog dlg = new OpenFileDialog();
+			dlg.Multiselect = true;
+			if (System.Windows.Forms.DialogResult.OK == dlg.ShowDialog(this))
+			{
+				foreach (string path in dlg.FileNames)
+				{
+					writeFileToPrinter(path, textSD_Dir.Text);
+				}
+			}
+		}
+
+		private void buttonUpload_Click(object sender, System.EventArgs e)
+		{
+			SaveFileDialog dlg = new SaveFileDialog();
+			dlg.FileName = comboFileSelection.Text;
+			if (System.Windows.Forms.DialogResult.OK != dlg.ShowDialog(this))
+			{
+				return;
+			}
+			string name = textSD_Dir.Text + comboFileSelection.Text;
+			string PJL = "\x1b%-12345X";
+			string escCmd = "@PJL FSQUERY NAME=\"" + name + "\"";
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd + "\r\n");
+			string answer = GetResponse(escCmd);
+			int k = answer.IndexOf("SIZE=");
+			if (k < 0)
+			{
+				return; // no such file
+			}
+			int size = SafeConvertInt32(answer.Substring(k + 5));
+
+			escCmd = "@PJL FSUPLOAD NAME=\"" + name + "\" OFFSET=0 SIZE=" + size;
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd + "\r\n");
+			// The answer is the echo of the command, a line end and the file's bytes. It is read
+			// here whole, as GetResponse drops the bytes '\r' and '\f' and cuts at '@'.
+			string sb = "";
+			int start = -1;
+			int retry = 5;
+			while (retry > 0 && (start < 0 || sb.Length < start + size))
+			{
+				string part = RawPrinterHelper.GetStringFromPrinter(szPrinterName);
+				if (part.Length == 0)
+				{
+					retry--;
+					Thread.Sleep(PJL_DELAY);
+				}
+				sb += part;
+				int echo = sb.IndexOf("@PJL FSUPLOAD");
+				if (echo >= 0 && sb.IndexOf('\n', echo) >= 0)
+				{
+					start = sb.IndexOf('\n', echo) + 1;
+				}
+			}
+			if (start >= 0 && sb.Length >= start + size)
+			{
+				File.WriteAllBytes(dlg.FileName, Encoding.GetEncoding(28591).GetBytes(sb.Substring(start, size)));
+			}
+		}
+
+		private void buttonDelete_Click(object sender, System.EventArgs e)
+		{
+			string PJL = "\x1b%-12345X";
+			string escCmd = "@PJL FSDELETE NAME=\"" + textSD_Dir.Text + comboFileSelection.Text + "\"\r\n";
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd);
+			buttonFSDirList_Click(sender, e);
+		}
+
+		/// <summary>
+		/// A firmware file is a raw job for the printer, as Print File sends it.
+		/// </summary>
+		private void buttonUpdateFirmware_Click(object sender, System.EventArgs e)
+		{
+			button1_Click(sender, e);
+		}
+
+		/// <summary>
+		/// Writes one PRN file that, sent to the printer, stores every file of the chosen folder on
+		/// its card in a:/RenreVo/audio/ and the folder of the language in textLanguage.
+		/// </summary>
+		private void buttonAudio_Click(object sender, System.EventArgs e)
+		{
+			FolderBrowserDialog folder = new FolderBrowserDialog();
+			SaveFileDialog prn = new SaveFileDialog();
+			prn.Filter = "PRN files (*.prn)|*.prn";
+			if (folder.ShowDialog(this) != System.Windows.Forms.DialogResult.OK || prn.ShowDialog(this) != System.Windows.Forms.DialogResult.OK)
+			{
+				return;
+			}
+			using (FileStream output = File.Create(prn.FileName))
+			{
+				foreach (string path in Directory.GetFiles(folder.SelectedPath))
+				{
+					byte[] command = Encoding.ASCII.GetBytes(FSDownloadCommand(path, "a:/RenreVo/audio/" + textLanguage.Text + "/"));
+					byte[] data = File.ReadAllBytes(path);
+					output.Write(command, 0, command.Length);
+					output.Write(data, 0, data.Length);
+				}
+				byte[] uel = Encoding.ASCII.GetBytes("\x1b%-12345X");
+				output.Write(uel, 0, uel.Length);
+			}
+		}
+
+		/// <summary>
+		/// An audio PRN file is a raw job for the printer, as Print File sends it.
+		/// </summary>
+		private void buttonAudioWrite_Click(object sender, System.EventArgs e)
+		{
+			button1_Click(sender, e);
+		}
+
+		/// <summary>
+		/// The card's folders in treeView1, under the root node "a:", and the root's files in
+		/// listView1.
+		/// </summary>
+		private void tabSDCARD_Enter(object sender, System.EventArgs e)
+		{
+			treeView1.PathSeparator = "/";
+			treeView1.Nodes.Clear();
+			treeView1.SelectedNode = treeView1.Nodes.Add("a:");
+			treeView1_DoubleClick(sender, e);
+		}
+
+		/// <summary>
+		/// Opens the chosen folder: its subfolders under it in the tree, its files in the list.
+		/// </summary>
+		private void treeView1_DoubleClick(object sender, System.EventArgs e)
+		{
+			TreeNode node = treeView1.SelectedNode;
+			node.Nodes.Clear();
+			listView1.Items.Clear();
+			foreach (string entry in FSDirList(szPrinterName, node.FullPath + "/"))
+			{
+				string name = entry.Substring(0, entry.IndexOf(" TYPE="));
+				if (entry.Contains("TYPE=FILE"))
+				{
+					listView1.Items.Add(name);
+				}
+				else if (name != "." && name != "..")
+				{
+					node.Nodes.Add(name);
+				}
+			}
+			node.Expand();
+		}
+
+		private void buttonCopyTo_Click(object sender, System.EventArgs e)
+		{
+			OpenFileDialog dlg = new OpenFileDialog();
+			if (System.Windows.Forms.DialogResult.OK == dlg.ShowDialog(this))
+			{
+				writeFileToPrinter(dlg.FileName, treeView1.SelectedNode.FullPath + "/");
+				treeView1_DoubleClick(sender, e);
+			}
+		}
+
+		private void buttonDeleteFile_Click(object sender, System.EventArgs e)
+		{
+			if (listView1.SelectedItems.Count == 0)
+			{
+				return;
+			}
+			string PJL = "\x1b%-12345X";
+			string escCmd = "@PJL FSDELETE NAME=\"" + treeView1.SelectedNode.FullPath + "/" + listView1.SelectedItems[0].Text + "\"\r\n";
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd);
+			treeView1_DoubleClick(sender, e);
+		}
+
+		private void buttonResetAllFactoryDefaults_Click(object sender, System.EventArgs e)
+		{
+			string PJL = "\x1b%-12345X";
+			string escCmd = "@PJL SERVICE FACTORYDEFAULTS\r\n";
+			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd);
 		}
 	}
 }

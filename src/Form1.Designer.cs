@@ -1387,7 +1387,7 @@ namespace Print1 {
             this.buttonSolenoidCalibBack.TabIndex = 42;
             this.buttonSolenoidCalibBack.Text = "Solenoid Calibration";
             this.buttonSolenoidCalibBack.UseVisualStyleBackColor = true;
-            this.buttonSolenoidCalibBack.Click += new System.EventHandler(this.buttonSolenoidCalib_Click);
+            this.buttonSolenoidCalibBack.Click += new System.EventHandler(this.buttonSolenoidVerification_Click);
             // 
             // label65
             // 

@@ -23,6 +23,24 @@ namespace Print1 {
 		private int[] iMediaMinB = new int[16];
 
 		/// <summary>
+		/// Key prefix of each media type in comboBoxMedia's order: the INFO MEDIA answer and the
+		/// DEFAULT lines carry <name>MEDIAMINF, MEDIAMAXF, MEDIAMINB and MEDIAMAXB. Index 6 is written
+		/// as CUSTOMMEDIAMIN, CUSTOMMEDIAMAX, CUSTOMMEDIAMINB and CUSTOMMEDIAMAXB, so its name stands
+		/// in those keys. GetMediaTypeIndex takes the first name that a key contains, so no name
+		/// stands in another media's keys: LIGHT, as LIGHTBRAILLE holds BRAILLE, and CUSTOMMEDIA, as
+		/// CUSTOM8... hold CUSTOM.
+		/// </summary>
+		private readonly string[] pjlMediaTypeNames = { "BRAILLE", "LIGHT", "PLAIN", "PREMIUM", "CARDSTOCK", "CHINESE", "CUSTOMMEDIA",
+			"CUSTOM8", "CUSTOM9", "CUSTOM10", "CUSTOM11", "CUSTOM12", "CUSTOM13", "CUSTOM14", "CUSTOM15", "CUSTOM16" };
+
+		/// <summary>
+		/// The firmware's number of each media in comboBoxMedia's order, for the calibration page.
+		/// ColumbiaFirmware.media_vars numbers plain 0, premium 1, card stock 2, braille 3, light
+		/// braille 4, synthetic (the Chinese paper) 5 and custom 6; the further custom media follow.
+		/// </summary>
+		private readonly int[] pclMediaTypeID = { 3, 4, 0, 1, 2, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15 };
+
+		/// <summary>
 		/// Sizes are in twentieths of an inch, the unit setComboPaperSize compares against; A4 at
 		/// 166 x 234 is 8.30 x 11.70 inches. "Custom Size" must stay last because it is the
 		/// fallback chosen by index Count - 1.
@@ -87,7 +105,7 @@ namespace Print1 {
 		private int iPcbTemperature;
 
 		private const int MAX_SOLENOID = 10;
-		private const int MAX_PUNCH_FORCE = 120;
+		internal const int MAX_PUNCH_FORCE = 120;
 		private const int SKEW_FACTOR = 18;
 		/// <summary>
 		/// Pause in milliseconds between reads of the printer's answer; with five tries GetResponse
@@ -427,12 +445,16 @@ namespace Print1 {
 			comboPaperSize.SelectedIndex = comboPaperSize.Items.Count - 1;
 		}
         
+		private string GetResponse(string sPJL) {
+			return GetResponse(szPrinterName, sPJL);
+		}
+
 		/// <summary>
 		/// Read the printer's answer and return the message holding the PJL command. Retry if not received.
 		/// </summary>
 		/// <param name="sPJL">PJL command</param>
 		/// <returns>PJL response</returns>
-		private string GetResponse(string sPJL) {
+		internal static string GetResponse(string szPrinterName, string sPJL) {
 			// Up to five reads. Each read is split into messages on '@' and only the one
 			// containing sPJL is kept; any other message in the same read, such as an unsolicited
 			// USTATUS report, is dropped.
