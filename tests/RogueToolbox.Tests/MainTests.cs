@@ -175,7 +175,7 @@ namespace RogueToolbox.Tests
 			Do("buttonCancel_Click");
 			Application.DoEvents();
 			Assert.False(Form.Visible);
-			Assert.Empty(Sent("@PJL DEFAULT"));
+			Assert.DoesNotContain(Log("@PJL DEFAULT"), l => l.StartsWith("@PJL DEFAULT"));
 		}
 	}
 }

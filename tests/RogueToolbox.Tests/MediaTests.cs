@@ -32,13 +32,13 @@ namespace RogueToolbox.Tests
 		}
 
 		[Fact]
-		public void ApplySendsTheChosenMediasValuesAndRefreshShowsThem()
+		public void AValueTypedIsSentByApplyOnceTheTabIsLeftAndRefreshShowsIt()
 		{
 			Open();
 			Do("tabMedia_Enter");
 			Choose(6);
 			Type("textMediaMinFront", "45");
-			Do("tabMedia_Changed");
+			Do("tabMedia_Leave");
 			Do("buttonApply_Click");
 			Log("CUSTOMMEDIAMAXB");
 			Assert.Equal(new[] { "@PJL DEFAULT CUSTOMMEDIAMIN=45", "@PJL DEFAULT CUSTOMMEDIAMAX=66", "@PJL DEFAULT CUSTOMMEDIAMINB=38", "@PJL DEFAULT CUSTOMMEDIAMAXB=68" }, Sent("@PJL DEFAULT"));
