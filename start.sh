@@ -10,11 +10,11 @@ PORT=9100
 QUEUE=RogueEmbosser
 
 if [ -z "${DISPLAY:-}" ]; then
-	export DISPLAY=:99
-	if [ ! -e /tmp/.X11-unix/X99 ]; then
-		Xvfb :99 -screen 0 1024x768x24 >/dev/null 2>&1 &
-		sleep 1
-	fi
+	# Xvfb picks a free display and writes its number once it takes clients.
+	exec 4< <(Xvfb -displayfd 1 -screen 0 1024x768x24 2>/dev/null)
+	read -r display <&4
+	export DISPLAY=":$display"
+	echo "display $DISPLAY (Xvfb)"
 fi
 
 scheduler() { lpstat -r 2>/dev/null | grep -qx "scheduler is running"; }
