@@ -10,8 +10,9 @@ PORT=9100
 QUEUE=RogueEmbosser
 
 if [ -z "${DISPLAY:-}" ]; then
-	# Xvfb picks a free display and writes its number once it takes clients.
-	exec 4< <(Xvfb -displayfd 1 -screen 0 1024x768x24 2>/dev/null)
+	# Xvfb picks a free display and writes its number once it takes clients; -noreset keeps it
+	# from resetting (and refusing the program) when the first client to leave was its last.
+	exec 4< <(Xvfb -displayfd 1 -noreset -screen 0 1024x768x24 2>/dev/null)
 	read -r display <&4
 	export DISPLAY=":$display"
 	echo "display $DISPLAY (Xvfb)"

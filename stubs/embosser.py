@@ -280,10 +280,11 @@ def main():
     parser.add_argument("--card", default=os.path.join(os.environ.get("TMPDIR", "/tmp"), "rogue-embosser-card"))
     args = parser.parse_args()
     os.makedirs(args.card, exist_ok=True)
+    embosser = Embosser(os.path.abspath(args.card))
     socketserver.ThreadingTCPServer.allow_reuse_address = True
     socketserver.ThreadingTCPServer.daemon_threads = True
     server = socketserver.ThreadingTCPServer(("127.0.0.1", args.port), Link)
-    server.embosser = Embosser(os.path.abspath(args.card))
+    server.embosser = embosser
     print("stand-in embosser on 127.0.0.1:%d, card %s" % (args.port, args.card), flush=True)
     try:
         server.serve_forever()

@@ -48,6 +48,10 @@ namespace RogueToolbox.Tests
 			{
 				Form.Dispose();
 			}
+			// Under Mono, drawing objects freed by the finalizer thread while a form draws crashed
+			// the test host about once in thirty runs: free them here, between tests.
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
 			StopEmbosser();
 			Directory.Delete(Card, true);
 			Directory.Delete(Local, true);
@@ -128,6 +132,11 @@ namespace RogueToolbox.Tests
 		/// <summary>The lines the embosser printed, one a command or a page, once it has printed one that contains text.</summary>
 		protected List<string> Log(string text = null)
 		{
+			if (text == null)
+			{
+				// The embosser's lines reach the log through a pipe, after it has answered.
+				Thread.Sleep(300);
+			}
 			for (int i = 0; i < 60; i++)
 			{
 				lock (log)

@@ -78,7 +78,7 @@ namespace RogueToolbox.Tests
 			{
 				Do("button1_Click");
 			}
-			Assert.Contains(Log("print job"), l => l.Contains("'embossed text\\n'"));
+			Assert.Contains(Log("'embossed text\\n'"), l => l.Contains("print job, 14 bytes"));
 		}
 
 		[Fact]
