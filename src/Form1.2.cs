@@ -1260,8 +1260,17 @@ namespace Print1
 			}
 		}
 
+		/// <summary>
+		/// Reads the printer once, as the other tabs' Enter handlers do: Mono fires a tab's Enter
+		/// again whenever focus moves between its controls, and a read then would undo what was typed.
+		/// </summary>
 		private void tabNetwork_Enter(object sender, System.EventArgs e)
 		{
+			if (haveNetworkValues)
+			{
+				return;
+			}
+			haveNetworkValues = true;
 			iNetworkDHCP = ConvertPJLBoolean(DINQUIRE("DHCP")) ? 1 : 0;
 			radioButtonDHCP.Checked = (iNetworkDHCP == 1);
 			radioButtonStatic.Checked = (iNetworkDHCP == 0);
@@ -1304,6 +1313,7 @@ namespace Print1
 			}
 			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd);
 			// Read back, so the boxes show what the printer stored.
+			haveNetworkValues = false;
 			tabNetwork_Enter(sender, e);
 		}
 
@@ -1385,6 +1395,12 @@ namespace Print1
 
 		private void tabAlignEnter(object sender, System.EventArgs e)
 		{
+			// Read once, as tabNetwork_Enter.
+			if (haveAlignmentValues)
+			{
+				return;
+			}
+			haveAlignmentValues = true;
 			textHomePosition.Text = DINQUIRE("HOMEPOS");
 			textPaperPosition.Text = DINQUIRE("PAPERSENSEPOS");
 			textTearoff.Text = DINQUIRE("TEAROFFPOS");
@@ -1500,6 +1516,12 @@ namespace Print1
 
 		private void tabFiles_Enter(object sender, System.EventArgs e)
 		{
+			// Read once, as tabNetwork_Enter.
+			if (haveFilesValues)
+			{
+				return;
+			}
+			haveFilesValues = true;
 			textLanguage.Text = DINQUIRE("LANGUAGE");
 			buttonFSDirList_Click(sender, e);
 		}
@@ -1643,10 +1665,14 @@ namespace Print1
 
 		/// <summary>
 		/// The card's folders in treeView1, under the root node "a:", and the root's files in
-		/// listView1.
+		/// listView1. Read once, as tabNetwork_Enter: the tree keeps the folders the user opened.
 		/// </summary>
 		private void tabSDCARD_Enter(object sender, System.EventArgs e)
 		{
+			if (treeView1.Nodes.Count > 0)
+			{
+				return;
+			}
 			treeView1.PathSeparator = "/";
 			treeView1.Nodes.Clear();
 			treeView1.SelectedNode = treeView1.Nodes.Add("a:");

@@ -72,6 +72,9 @@ namespace Print1 {
 		private bool haveMediaValues;
 		private bool bMediachanged;
 		private bool haveServiceVariables;
+		private bool haveNetworkValues;
+		private bool haveAlignmentValues;
+		private bool haveFilesValues;
 		private bool haveAdminRight;
 		private int iFormWidth;
 		private int iFormHeight;

@@ -83,6 +83,9 @@ namespace RogueToolbox.Tests
 			string prn = Path.Combine(Local, "audio.prn");
 			Open();
 			Do("tabFiles_Enter");
+			Type("textLanguage", "GERMAN");
+			// Mono fires a tab's Enter again whenever focus moves between its controls.
+			Do("tabFiles_Enter");
 			using (Answer(Choose(folder), Choose(prn)))
 			{
 				Do("buttonAudio_Click");
@@ -93,10 +96,10 @@ namespace RogueToolbox.Tests
 			{
 				Do("buttonAudioWrite_Click");
 			}
-			Type("textSD_Dir", "a:/RenreVo/audio/ENGLISH/");
+			Type("textSD_Dir", "a:/RenreVo/audio/GERMAN/");
 			Do("buttonFSDirList_Click");
 			Assert.Equal(new[] { "one.wav", "two.wav" }, Files());
-			Assert.Equal(Binary.Reverse(), File.ReadAllBytes(CardFile("RenreVo/audio/ENGLISH/two.wav")));
+			Assert.Equal(Binary.Reverse(), File.ReadAllBytes(CardFile("RenreVo/audio/GERMAN/two.wav")));
 		}
 
 		[Fact]
@@ -115,6 +118,7 @@ namespace RogueToolbox.Tests
 			tree.SelectedNode = renrevo.Nodes[1];
 			Do("treeView1_DoubleClick");
 			Assert.Equal(new[] { "de.bin", "uk.bct", "us.bct" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+			Do("tabSDCARD_Enter");
 			using (Answer(Choose(local)))
 			{
 				Do("buttonCopyTo_Click");
@@ -122,6 +126,7 @@ namespace RogueToolbox.Tests
 			Assert.Equal(new[] { "de.bin", "fr.bct", "uk.bct", "us.bct" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
 
 			list.Items[2].Selected = true;
+			Do("tabSDCARD_Enter");
 			Do("buttonDeleteFile_Click");
 			Assert.Equal(new[] { "de.bin", "fr.bct", "us.bct" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
 		}

@@ -28,6 +28,8 @@ namespace RogueToolbox.Tests
 			Type("textBoxIPAddress", "10.0.0.20");
 			Type("textBoxSubnetMask", "255.0.0.0");
 			Type("textBoxGateway", "10.0.0.1");
+			// Mono fires a tab's Enter again whenever focus moves between its controls.
+			Do("tabNetwork_Enter");
 			Do("buttonIpAddrApply_Click");
 
 			Form.Dispose();

@@ -40,6 +40,8 @@ namespace RogueToolbox.Tests
 			Do("tabAlignEnter");
 			Assert.Equal(new[] { "120", "200", "300", "0" }, new[] { Text("textHomePosition"), Text("textPaperPosition"), Text("textTearoff"), Text("textSkew") });
 			Type("textHomePosition", "130");
+			// Mono fires a tab's Enter again whenever focus moves between its controls.
+			Do("tabAlignEnter");
 			Do("buttonHomePosition_Click");
 			Type("textPaperPosition", "210");
 			Do("buttonPaperSenserPosition_Click");
