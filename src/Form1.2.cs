@@ -1674,7 +1674,6 @@ namespace Print1
 				return;
 			}
 			treeView1.PathSeparator = "/";
-			treeView1.Nodes.Clear();
 			treeView1.SelectedNode = treeView1.Nodes.Add("a:");
 			treeView1_DoubleClick(sender, e);
 		}
