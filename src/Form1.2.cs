@@ -142,8 +142,8 @@ namespace Print1
 			double result;
 			bool neg = false;
 			bool frac = false;
-			int frac_div = 1;
-			int frac_val = 0;
+			double frac_div = 1;
+			double frac_val = 0;
 
 			result = 0;
 			foreach (char c in s)
@@ -152,9 +152,10 @@ namespace Print1
 				{
 					if (frac)
 					{
-						// The fraction digits are built up in base MAX_SOLENOID, not base 10.
-						frac_div *= MAX_SOLENOID;
-						frac_val = (MAX_SOLENOID * frac_val) + (c - '0');
+						// The fraction digits are built up in base 10, in doubles so that many
+						// digits do not overflow.
+						frac_div *= 10;
+						frac_val = (10 * frac_val) + (c - '0');
 					}
 					else
 					{
@@ -455,9 +456,9 @@ namespace Print1
 		}
 
 		/// <summary>
-		/// Every one of the 13 forces is always sent, not only the changed ones. A value outside
-		/// 0..20 is replaced with MAX_SOLENOID. A non-numeric box throws out of this method,
-		/// because there is no try here.
+		/// Every one of the 13 forces is sent, not only the changed ones. A value outside 0..20 is
+		/// replaced with MAX_SOLENOID. A non-numeric box is skipped, so the printer keeps that
+		/// force.
 		/// </summary>
 		private void applySolenoidSettings(ref string s)
 		{
@@ -471,21 +472,35 @@ namespace Print1
 
 			for (int i = 0; i < 6; i++)
 			{
-				iValue = (int)System.Convert.ToDouble(twoDigitsTB[i].Text);
-				if (iValue < 00 || iValue > 20)
+				try
 				{
-					iValue = MAX_SOLENOID;
+					iValue = (int)System.Convert.ToDouble(twoDigitsTB[i].Text);
+					if (iValue < 00 || iValue > 20)
+					{
+						iValue = MAX_SOLENOID;
+					}
+					s += "@PJL DEFAULT SOLFORCE" + String.Format("{0:D2}", i) + "=" + iValue + "\r\n";
 				}
-				s += "@PJL DEFAULT SOLFORCE" + String.Format("{0:D2}", i) + "=" + iValue + "\r\n";
+				catch
+				{
+					// ignore
+				}
 			}
 			for (int i = 6; i < 13; i++)
 			{
-				iValue = (int)System.Convert.ToDouble(threeDigitsTB[i - 6].Text);
-				if (iValue < 00 || iValue > 20)
+				try
 				{
-					iValue = MAX_SOLENOID;
+					iValue = (int)System.Convert.ToDouble(threeDigitsTB[i - 6].Text);
+					if (iValue < 00 || iValue > 20)
+					{
+						iValue = MAX_SOLENOID;
+					}
+					s += "@PJL DEFAULT SOLFORCE" + String.Format("{0:D2}", i) + "=" + iValue + "\r\n";
 				}
-				s += "@PJL DEFAULT SOLFORCE" + String.Format("{0:D2}", i) + "=" + iValue + "\r\n";
+				catch
+				{
+					// ignore
+				}
 			}
 		}
 
@@ -805,6 +820,7 @@ namespace Print1
 				Microsoft.Win32.RegistryKey ssKey = curUser.CreateSubKey(
 						@"SOFTWARE\RenreVo\RogueToolbox");
 				ssKey.SetValue("CurrentPrinter", szPrinterName, Microsoft.Win32.RegistryValueKind.String);
+				ssKey.Close();
 			}
 			catch { }
 		}

@@ -55,7 +55,7 @@ namespace Print1 {
 			new PaperSize("Legal 13", new Point(170, 260)), 
 			new PaperSize("Legal 13.5", new Point(170, 270)), 
 			new PaperSize("German Std Fanfold", new Point(166, 240)), 
-			new PaperSize("8 x 11 in (JIS)", new Point(140, 220)), 
+			new PaperSize("8 x 11 in (JIS)", new Point(160, 220)), 
 			new PaperSize("8 x 13 in", new Point(160, 260)), 
 			new PaperSize("11.5 x 11 in", new Point(230, 220)), 
 			new PaperSize("Custom Size", new Point(0, 0)) };
@@ -360,7 +360,9 @@ namespace Print1 {
 				if (argPrinterName != null && argPrinterName.Length > 0) {
 					szStoredName = argPrinterName;
 				} else {
-					szStoredName = (string)key.OpenSubKey("SOFTWARE\\RenreVo\\RogueToolbox").GetValue("CurrentPrinter");
+					using (RegistryKey stored = key.OpenSubKey("SOFTWARE\\RenreVo\\RogueToolbox")) {
+						szStoredName = (string)stored.GetValue("CurrentPrinter");
+					}
 				}
 			} catch {}
 
@@ -379,7 +381,9 @@ namespace Print1 {
 					szStoredName = comboPrinters.SelectedItem.ToString();
 					// Add a key for next open
 					try {
-						key.CreateSubKey("SOFTWARE\\RenreVo\\RogueToolbox").SetValue("CurrentPrinter", szStoredName, RegistryValueKind.String);
+						using (RegistryKey stored = key.CreateSubKey("SOFTWARE\\RenreVo\\RogueToolbox")) {
+							stored.SetValue("CurrentPrinter", szStoredName, RegistryValueKind.String);
+						}
 					} catch {}
 				} else {
 					comboPrinters.SelectedItem = szStoredName;
@@ -495,7 +499,9 @@ namespace Print1 {
 			}
 			tabLegacy.Enabled = tabMedia.Enabled = tabSensors.Enabled = tabNetwork.Enabled = tabUsage.Enabled = tabService.Enabled = true;
 			buttonSkewCalibration.Enabled = true;
-			this.Text += " MR";
+			if (!this.Text.EndsWith(" MR")) {
+				this.Text += " MR";
+			}
 
 			int retry = 5;
 
@@ -528,9 +534,12 @@ namespace Print1 {
 					// Update registry
 					Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser;
 					try {
-						key.CreateSubKey("SOFTWARE\\RenreVo\\RogueToolbox").SetValue("CurrentPrinter", szPrinterName, RegistryValueKind.String);
+						using (RegistryKey stored = key.CreateSubKey("SOFTWARE\\RenreVo\\RogueToolbox")) {
+							stored.SetValue("CurrentPrinter", szPrinterName, RegistryValueKind.String);
+						}
 					} catch {}
 				}
+				selector.Dispose();
 				if (result == DialogResult.Cancel) {
 					// Cancel is forced below zero so the test after the loop reports failure even
 					// if attempts were left.

@@ -66,6 +66,11 @@ namespace RogueToolbox.Tests
 			Assert.Equal("9.00 \"", Text("textFormWidth"));
 			Assert.Equal("Custom Size", Text("comboPaperSize"));
 			Assert.Equal("Best", Text("comboQuality"));
+
+			// Many fraction digits are read in base 10 and do not overflow.
+			Type("textFormWidth", "8.50000000000 \"");
+			Do("buttonApply_Click");
+			Assert.Contains("@PJL DEFAULT PAPERWIDTH=6120", Log("PAPERWIDTH=6120"));
 		}
 
 		[Fact]

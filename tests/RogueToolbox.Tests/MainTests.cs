@@ -59,7 +59,9 @@ namespace RogueToolbox.Tests
 			ComboBox printers = Get<ComboBox>("comboPrinters");
 			printers.SelectedIndex = 0;
 			string queue = printers.Text;
-			Assert.Equal(queue, key.GetValue("CurrentPrinter"));
+			// The program closes its key after each write, and under Mono that ends every other
+			// open handle on the same key: read it through a new one.
+			Assert.Equal(queue, Registry.CurrentUser.OpenSubKey(@"SOFTWARE\RenreVo\RogueToolbox").GetValue("CurrentPrinter"));
 
 			Form.Dispose();
 			Open();

@@ -23,6 +23,14 @@ namespace RogueToolbox.Tests
 			Do("button2_Click");
 			Assert.Equal("15", Text("textSolenoid03"));
 			Assert.Equal("10", Text("textSolenoid05"));
+
+			// A box that holds no number is left out; the other twelve are still sent.
+			Type("textSolenoid04", "abc");
+			Type("textSolenoid12", "14");
+			Do("buttonApply_Click");
+			Log("SOLFORCE12=14");
+			Assert.Equal(25, Sent("@PJL DEFAULT SOLFORCE").Count);
+			Assert.Single(Sent("@PJL DEFAULT SOLFORCE04"));
 		}
 
 		[Fact]
