@@ -254,7 +254,7 @@ namespace Print1 {
             this.tabControl1.Controls.Add(this.tabService);
             this.tabControl1.Controls.Add(this.tabUsage);
             this.tabControl1.Controls.Add(this.tabSDCard);
-            this.tabControl1.Location = new System.Drawing.Point(9, MAX_SOLENOID);
+            this.tabControl1.Location = new System.Drawing.Point(9, 10);
             this.tabControl1.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
@@ -355,7 +355,7 @@ namespace Print1 {
             this.buttonUstatus.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
             this.buttonUstatus.Name = "buttonUstatus";
             this.buttonUstatus.Size = new System.Drawing.Size(110, 41);
-            this.buttonUstatus.TabIndex = MAX_SOLENOID;
+            this.buttonUstatus.TabIndex = 10;
             this.buttonUstatus.Text = "Update Status";
             this.buttonUstatus.UseVisualStyleBackColor = true;
             this.buttonUstatus.Visible = false;
@@ -473,7 +473,7 @@ namespace Print1 {
             this.groupBox13.Controls.Add(this.buttonSetMAC);
             this.groupBox13.Controls.Add(this.textBoxMacAddress);
             this.groupBox13.Controls.Add(this.label25);
-            this.groupBox13.Location = new System.Drawing.Point(SKEW_FACTOR, 230);
+            this.groupBox13.Location = new System.Drawing.Point(18, 230);
             this.groupBox13.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
             this.groupBox13.Name = "groupBox13";
             this.groupBox13.Padding = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -485,7 +485,7 @@ namespace Print1 {
             // label26
             // 
             this.label26.AutoSize = true;
-            this.label26.Location = new System.Drawing.Point(SKEW_FACTOR, 54);
+            this.label26.Location = new System.Drawing.Point(18, 54);
             this.label26.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(287, 13);
@@ -499,7 +499,7 @@ namespace Print1 {
             this.buttonSetMAC.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
             this.buttonSetMAC.Name = "buttonSetMAC";
             this.buttonSetMAC.Size = new System.Drawing.Size(80, 19);
-            this.buttonSetMAC.TabIndex = MAX_SOLENOID;
+            this.buttonSetMAC.TabIndex = 10;
             this.buttonSetMAC.Text = "Set MAC Address";
             this.buttonSetMAC.UseVisualStyleBackColor = true;
             this.buttonSetMAC.Click += new System.EventHandler(this.buttonSetMAC_Click);
@@ -515,7 +515,7 @@ namespace Print1 {
             // label25
             // 
             this.label25.AutoSize = true;
-            this.label25.Location = new System.Drawing.Point(SKEW_FACTOR, 28);
+            this.label25.Location = new System.Drawing.Point(18, 28);
             this.label25.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label25.Name = "label25";
             this.label25.Size = new System.Drawing.Size(71, 13);
@@ -553,7 +553,7 @@ namespace Print1 {
             this.groupBox6.Controls.Add(this.label22);
             this.groupBox6.Controls.Add(this.radioButtonStatic);
             this.groupBox6.Controls.Add(this.radioButtonDHCP);
-            this.groupBox6.Location = new System.Drawing.Point(SKEW_FACTOR, 27);
+            this.groupBox6.Location = new System.Drawing.Point(18, 27);
             this.groupBox6.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
             this.groupBox6.Name = "groupBox6";
             this.groupBox6.Padding = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -634,7 +634,7 @@ namespace Print1 {
             // radioButtonStatic
             // 
             this.radioButtonStatic.AutoSize = true;
-            this.radioButtonStatic.Location = new System.Drawing.Point(SKEW_FACTOR, 34);
+            this.radioButtonStatic.Location = new System.Drawing.Point(18, 34);
             this.radioButtonStatic.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
             this.radioButtonStatic.Name = "radioButtonStatic";
             this.radioButtonStatic.Size = new System.Drawing.Size(187, 17);
@@ -646,7 +646,7 @@ namespace Print1 {
             // radioButtonDHCP
             // 
             this.radioButtonDHCP.AutoSize = true;
-            this.radioButtonDHCP.Location = new System.Drawing.Point(SKEW_FACTOR, 14);
+            this.radioButtonDHCP.Location = new System.Drawing.Point(18, 14);
             this.radioButtonDHCP.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
             this.radioButtonDHCP.Name = "radioButtonDHCP";
             this.radioButtonDHCP.Size = new System.Drawing.Size(229, 17);
@@ -722,7 +722,7 @@ namespace Print1 {
             this.comboBoxOutputFace.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
             this.comboBoxOutputFace.Name = "comboBoxOutputFace";
             this.comboBoxOutputFace.Size = new System.Drawing.Size(100, 21);
-            this.comboBoxOutputFace.TabIndex = SKEW_FACTOR;
+            this.comboBoxOutputFace.TabIndex = 18;
             this.comboBoxOutputFace.SelectedIndexChanged += new System.EventHandler(this.tabLegacy_Leave);
             // 
             // label46
@@ -771,7 +771,7 @@ namespace Print1 {
             this.label64.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label64.Name = "label64";
             this.label64.Size = new System.Drawing.Size(77, 13);
-            this.label64.TabIndex = SKEW_FACTOR;
+            this.label64.TabIndex = 18;
             this.label64.Text = "Braille Spacing";
             // 
             // label34
@@ -859,7 +859,7 @@ namespace Print1 {
             this.label11.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(102, 13);
-            this.label11.TabIndex = MAX_SOLENOID;
+            this.label11.TabIndex = 10;
             this.label11.Text = "Current Braille Table";
             // 
             // label10
@@ -893,7 +893,7 @@ namespace Print1 {
             this.comboQuality.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
             this.comboQuality.Name = "comboQuality";
             this.comboQuality.Size = new System.Drawing.Size(106, 21);
-            this.comboQuality.TabIndex = MAX_SOLENOID;
+            this.comboQuality.TabIndex = 10;
             this.comboQuality.SelectedIndexChanged += new System.EventHandler(this.tabLegacy_Leave);
             this.comboQuality.SelectedValueChanged += new System.EventHandler(this.tabLegacy_Leave);
             // 
@@ -1547,7 +1547,7 @@ namespace Print1 {
             this.label38.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label38.Name = "label38";
             this.label38.Size = new System.Drawing.Size(13, 13);
-            this.label38.TabIndex = SKEW_FACTOR;
+            this.label38.TabIndex = 18;
             this.label38.Text = "6";
             // 
             // textSolenoid00
@@ -1568,13 +1568,13 @@ namespace Print1 {
             this.label40.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(53, 13);
-            this.label40.TabIndex = MAX_SOLENOID;
+            this.label40.TabIndex = 10;
             this.label40.Text = "Solenoids";
             this.label40.Visible = false;
             // 
             // textSolenoid05
             // 
-            this.textSolenoid05.Location = new System.Drawing.Point(PJL_DELAY, 131);
+            this.textSolenoid05.Location = new System.Drawing.Point(333, 131);
             this.textSolenoid05.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
             this.textSolenoid05.Name = "textSolenoid05";
             this.textSolenoid05.Size = new System.Drawing.Size(40, 20);
@@ -1618,7 +1618,7 @@ namespace Print1 {
             this.textSolenoid03.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
             this.textSolenoid03.Name = "textSolenoid03";
             this.textSolenoid03.Size = new System.Drawing.Size(40, 20);
-            this.textSolenoid03.TabIndex = MAX_SOLENOID;
+            this.textSolenoid03.TabIndex = 10;
             this.textSolenoid03.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.textSolenoid03.TextChanged += new System.EventHandler(this.textSolenoid00_TextChanged);
             // 
@@ -1852,7 +1852,7 @@ namespace Print1 {
             this.textBestSkew.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
             this.textBestSkew.Name = "textBestSkew";
             this.textBestSkew.Size = new System.Drawing.Size(64, 20);
-            this.textBestSkew.TabIndex = MAX_SOLENOID;
+            this.textBestSkew.TabIndex = 10;
             this.textBestSkew.Leave += new System.EventHandler(this.textAlignment_Leave);
             // 
             // textSkew
@@ -1965,7 +1965,7 @@ namespace Print1 {
             this.buttonAudio.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
             this.buttonAudio.Name = "buttonAudio";
             this.buttonAudio.Size = new System.Drawing.Size(114, 41);
-            this.buttonAudio.TabIndex = MAX_SOLENOID;
+            this.buttonAudio.TabIndex = 10;
             this.buttonAudio.Text = "Create Audio File PRN From Folder";
             this.buttonAudio.UseVisualStyleBackColor = true;
             this.buttonAudio.Click += new System.EventHandler(this.buttonAudio_Click);
@@ -2027,7 +2027,7 @@ namespace Print1 {
             this.label54.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label54.Name = "label54";
             this.label54.Size = new System.Drawing.Size(28, 13);
-            this.label54.TabIndex = SKEW_FACTOR;
+            this.label54.TabIndex = 18;
             this.label54.Text = "Files";
             // 
             // label53
@@ -2332,7 +2332,7 @@ namespace Print1 {
             this.label50.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label50.Name = "label50";
             this.label50.Size = new System.Drawing.Size(34, 13);
-            this.label50.TabIndex = MAX_SOLENOID;
+            this.label50.TabIndex = 10;
             this.label50.Text = "Value";
             // 
             // textValue
@@ -2341,7 +2341,7 @@ namespace Print1 {
             this.textValue.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
             this.textValue.Name = "textValue";
             this.textValue.Size = new System.Drawing.Size(173, 20);
-            this.textValue.TabIndex = MAX_SOLENOID;
+            this.textValue.TabIndex = 10;
             // 
             // label49
             // 
@@ -2420,7 +2420,7 @@ namespace Print1 {
             this.tabSDCard.Name = "tabSDCard";
             this.tabSDCard.Padding = new System.Windows.Forms.Padding(2, 3, 2, 3);
             this.tabSDCard.Size = new System.Drawing.Size(574, 421);
-            this.tabSDCard.TabIndex = MAX_SOLENOID;
+            this.tabSDCard.TabIndex = 10;
             this.tabSDCard.Text = "SD Card";
             this.tabSDCard.UseVisualStyleBackColor = true;
             this.tabSDCard.Enter += new System.EventHandler(this.tabSDCARD_Enter);
