@@ -21,8 +21,8 @@ namespace Print1
 		{
 			// A response can hold several PJL blocks separated by '@'. Only the first block
 			// containing "PJL INFO STATUS" is used, and only its "name=value" lines are kept.
-			string [] packages = s.Split('@');
-			foreach (string p in packages)
+			string [] messages = s.Split('@');
+			foreach (string p in messages)
 			{
 				if (p.Contains("PJL INFO STATUS"))
 				{
@@ -673,36 +673,36 @@ namespace Print1
 		//
 		private int ParseInfoMedia(string s)
 		{
-			string[] packages = s.Split('@');
+			string[] messages = s.Split('@');
 			int count = 0;
-			int bitfields = 0;
+			int missing = 0;
 
-			foreach (string p in packages)
+			foreach (string p in messages)
 			{
 				if (p.Contains("PJL INFO MEDIA"))
 				{
-					string[] howmany = p.Split(new char[3] { '\r', '\n', '\f' });
-					string[] q = howmany[0].Split(new char[3] { ' ', '[', ']' });
+					string[] lines = p.Split(new char[3] { '\r', '\n', '\f' });
+					string[] q = lines[0].Split(new char[3] { ' ', '[', ']' });
 					try
 					{
 						int expectedCount = Convert.ToInt32(q[4]);
-						foreach (string r in howmany)
+						foreach (string r in lines)
 						{
 							int k = r.IndexOf('=');
 							if (k >= 0)
 							{
-								string z = r.Substring(0, k).Replace("\t", "");
-								SetMediaTypeValue(z, Convert.ToInt32(r.Substring(k + 1)));
+								string key = r.Substring(0, k).Replace("\t", "");
+								SetMediaTypeValue(key, Convert.ToInt32(r.Substring(k + 1)));
 								count++;
 							}
 						}
-						bitfields = expectedCount - count;
+						missing = expectedCount - count;
 					}
 					catch
 					{
 						continue;
 					}
-					return (bitfields);
+					return (missing);
 				}
 			}
 			return (-1);
@@ -827,7 +827,7 @@ namespace Print1
 
 		private void comboPaperSize_Changed(object sender, System.EventArgs e)
 		{
-			foreach (PaperSize z in fooPaperSizes)
+			foreach (PaperSize z in paperSizes)
 			{
 				// The last entry in the list is a user-defined size. It leaves the width and
 				// height boxes as they are.
@@ -874,7 +874,7 @@ namespace Print1
 			if (!haveSolenoidValues)
 			{
 				// get values
-				getSolenoidValues3();
+				getSolenoidValues();
 			}
 			// The boxes show "?" when no values were read. The form is refreshed after each box so
 			// the placeholders appear one at a time.
@@ -896,7 +896,7 @@ namespace Print1
 			}
 		}
 
-		private void getSolenoidValues3()
+		private void getSolenoidValues()
 		{
 			TextBox[] allTB = new TextBox[13] { 
 				textSolenoid00, textSolenoid01, textSolenoid02, textSolenoid03, textSolenoid04, textSolenoid05, textSolenoid06, 
@@ -951,9 +951,9 @@ namespace Print1
 			// The text is split on '@' and form feed, and '@' is added back to each piece. Lines
 			// where '=' comes before index 2 are skipped. The return value is how many known
 			// fields were shown.
-			string[] packages = szVersionInfo.Split(new char[3] { '@', '\f', '\x0c' });
+			string[] messages = szVersionInfo.Split(new char[3] { '@', '\f', '\x0c' });
 			int parsed = 0;
-			foreach (string p in packages)
+			foreach (string p in messages)
 			{
 				string[] q = ("@" + p).Split(new char[2] { '\r', '\n' });
 				foreach (string r in q)
@@ -1014,10 +1014,10 @@ namespace Print1
 			TextBox[] allTB = new TextBox[13] { 
 				textSolenoid00, textSolenoid01, textSolenoid02, textSolenoid03, textSolenoid04, textSolenoid05, textSolenoid06,
 				textSolenoid07, textSolenoid08, textSolenoid09, textSolenoid10, textSolenoid11, textSolenoid12 };
-			string[] packages = s.Split('@');
-			for (int l = 0; l < packages.Length; ++l)
+			string[] messages = s.Split('@');
+			for (int l = 0; l < messages.Length; ++l)
 			{
-				string[] q = packages[l].Split(new char[3] { '\r', '\n', ' ' });
+				string[] q = messages[l].Split(new char[3] { '\r', '\n', ' ' });
 				break;
 			}
 			return (0);
@@ -1035,7 +1035,7 @@ namespace Print1
 
 		private void button2_Click(object sender, System.EventArgs e)
 		{
-			getSolenoidValues3();
+			getSolenoidValues();
 			buttonApply.Enabled = true;
 		}
 
@@ -1604,10 +1604,10 @@ namespace Print1
 			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd + "\r\n");
 			// The answer is the echo of the command, a line end and the file's bytes. It is read
 			// here whole, as GetResponse drops the bytes '\r' and '\f' and cuts at '@'.
-			string sb = "";
+			string received = "";
 			int start = -1;
 			int retry = 5;
-			while (retry > 0 && (start < 0 || sb.Length < start + size))
+			while (retry > 0 && (start < 0 || received.Length < start + size))
 			{
 				string part = RawPrinterHelper.GetStringFromPrinter(szPrinterName);
 				if (part.Length == 0)
@@ -1615,16 +1615,16 @@ namespace Print1
 					retry--;
 					Thread.Sleep(PJL_DELAY);
 				}
-				sb += part;
-				int echo = sb.IndexOf("@PJL FSUPLOAD");
-				if (echo >= 0 && sb.IndexOf('\n', echo) >= 0)
+				received += part;
+				int echo = received.IndexOf("@PJL FSUPLOAD");
+				if (echo >= 0 && received.IndexOf('\n', echo) >= 0)
 				{
-					start = sb.IndexOf('\n', echo) + 1;
+					start = received.IndexOf('\n', echo) + 1;
 				}
 			}
-			if (start >= 0 && sb.Length >= start + size)
+			if (start >= 0 && received.Length >= start + size)
 			{
-				File.WriteAllBytes(dlg.FileName, Encoding.GetEncoding(28591).GetBytes(sb.Substring(start, size)));
+				File.WriteAllBytes(dlg.FileName, Encoding.GetEncoding(28591).GetBytes(received.Substring(start, size)));
 			}
 		}
 

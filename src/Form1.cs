@@ -45,7 +45,7 @@ namespace Print1 {
 		/// 166 x 234 is 8.30 x 11.70 inches. "Custom Size" must stay last because it is the
 		/// fallback chosen by index Count - 1.
 		/// </summary>
-		public readonly PaperSize[] fooPaperSizes = { 
+		public readonly PaperSize[] paperSizes = { 
 			new PaperSize("A5", new Point(116, 166)), 
 			new PaperSize("A4", new Point(166, 234)), 
 			new PaperSize("B5 (JIS)", new Point(144, 202)), 
@@ -425,7 +425,7 @@ namespace Print1 {
 			comboBoxInterpoint.SelectedIndex = 0;
 
 			// Init list of Paper Size
-			foreach (PaperSize f in fooPaperSizes) {
+			foreach (PaperSize f in paperSizes) {
 				comboPaperSize.Items.Add(f.szId);
 			}
 
@@ -442,7 +442,7 @@ namespace Print1 {
 			int paperWidthMax = (int)(w * 20) + 1; // +/- 1/20 inches -- size tolerance  
 			int paperHeightMin = (int)(h * 20) - 1;
 			int paperHeightMax = (int)(h * 20) + 1;
-			foreach (PaperSize f in fooPaperSizes) {
+			foreach (PaperSize f in paperSizes) {
 				if (f.pt.X >= paperWidthMin && f.pt.X <= paperWidthMax && f.pt.Y >= paperHeightMin && f.pt.Y <= paperHeightMax) {
 					comboPaperSize.SelectedItem = f.szId;
 					return;
@@ -467,18 +467,18 @@ namespace Print1 {
 			// USTATUS report, is dropped.
 			int retry = 5;
 			while (retry-- > 0) {
-				string sb = RawPrinterHelper.GetStringFromPrinter(szPrinterName);
-				if (sb.Length > 0) {
+				string received = RawPrinterHelper.GetStringFromPrinter(szPrinterName);
+				if (received.Length > 0) {
 					// Splitting removes the '@', so it is put back before matching; sPJL must
 					// therefore carry its own "@PJL" prefix to match only at a message start. A
 					// value containing '@' would be cut in two.
-					string[] answers = sb.Split('@');
+					string[] answers = received.Split('@');
 					foreach (string ans in answers) {
-						string tmp = '@' + ans;
-						if (tmp.Contains(sPJL)) {
+						string message = '@' + ans;
+						if (message.Contains(sPJL)) {
 							// Carriage returns and form feeds are stripped so callers can split
 							// lines on '\n' alone.
-							return tmp.Replace("\r", "").Replace("\f", "");
+							return message.Replace("\r", "").Replace("\f", "");
 						}
 					}
 				}
