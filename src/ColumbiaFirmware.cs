@@ -357,18 +357,11 @@ namespace Print1
         /// </summary>
         public static bool GetSettable(int i)
         {
-            bool ret = false;
-
             // Settability is decided by where the entry's number falls in pjl_vars, not by the
             // struct's settable field. Numbers from var_language (200) upward count as writable
             // and everything below counts as read-only, so var_pages (100) gives false and
             // var_language (200) gives true.
-            if (arr_variables[i].index >= (int)pjl_vars.var_language)
-            { ret = true; }
-
-
-
-            return ret;
+            return arr_variables[i].index >= (int)pjl_vars.var_language;
 
         }
 

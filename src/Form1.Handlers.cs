@@ -139,13 +139,12 @@ namespace Print1
 		/// </summary>
 		public static double ConvertToDouble(string s)
 		{
-			double result;
+			double result = 0;
 			bool neg = false;
 			bool frac = false;
 			double frac_div = 1;
 			double frac_val = 0;
 
-			result = 0;
 			foreach (char c in s)
 			{
 				if (c >= '0' && c <= '9')
@@ -176,7 +175,7 @@ namespace Print1
 					break;
 				}
 			}
-			result += (frac_val / (double) frac_div);
+			result += frac_val / frac_div;
 			return neg ? -result : result;
 		}
 
@@ -414,7 +413,7 @@ namespace Print1
 
 			try
 			{
-				bool b = (checkAutoCr.Checked) ? true : false;
+				bool b = checkAutoCr.Checked;
 				if (bAutoCr != b)
 				{
 					bAutoCr = b;
@@ -517,11 +516,11 @@ namespace Print1
 			}
 			try
 			{
-				int index = (int)comboBoxMedia.SelectedIndex;
-				iMediaMaxF[index] = (int)System.Convert.ToInt32(textMediaMaxFront.Text);
-				iMediaMinF[index] = (int)System.Convert.ToInt32(textMediaMinFront.Text);
-				iMediaMaxB[index] = (int)System.Convert.ToInt32(textMediaMaxBack.Text);
-				iMediaMinB[index] = (int)System.Convert.ToInt32(textMediaMinBack.Text);
+				int index = comboBoxMedia.SelectedIndex;
+				iMediaMaxF[index] = System.Convert.ToInt32(textMediaMaxFront.Text);
+				iMediaMinF[index] = System.Convert.ToInt32(textMediaMinFront.Text);
+				iMediaMaxB[index] = System.Convert.ToInt32(textMediaMaxBack.Text);
+				iMediaMinB[index] = System.Convert.ToInt32(textMediaMinBack.Text);
 				if (index == 6)
 				{
 					s += "@PJL DEFAULT CUSTOMMEDIAMIN=" + iMediaMinF[index] + "\n";
@@ -622,9 +621,7 @@ namespace Print1
 		/// </summary>
 		private int GetMediaTypeIndex(string s, string [] mtn, int method)
 		{
-			int index;
-
-			index = 0;
+			int index = 0;
 			foreach (string x in mtn)
 			{
 				if ((method == 1) && s.Contains(x))
@@ -740,10 +737,10 @@ namespace Print1
 
 			try
 			{
-				int minFront = (int)System.Convert.ToInt32(textMediaMinFront.Text);
-				int maxFront = (int)System.Convert.ToInt32(textMediaMaxFront.Text);
-				int minBack = (int)System.Convert.ToInt32(textMediaMinBack.Text);
-				int maxBack = (int)System.Convert.ToInt32(textMediaMaxBack.Text);
+				int minFront = System.Convert.ToInt32(textMediaMinFront.Text);
+				int maxFront = System.Convert.ToInt32(textMediaMaxFront.Text);
+				int minBack = System.Convert.ToInt32(textMediaMinBack.Text);
+				int maxBack = System.Convert.ToInt32(textMediaMaxBack.Text);
 				if (doMediaForceCalibration(mt, comboBoxMedia.SelectedItem.ToString(), ref minFront, ref maxFront, ref minBack, ref maxBack) == DialogResult.OK)
 				{
 					textMediaMinFront.Text = minFront.ToString();
@@ -809,9 +806,7 @@ namespace Print1
 
 		private void comboPrinters_Changed(object sender, System.EventArgs e)
 		{
-			int i = comboPrinters.SelectedIndex;
-			string s = comboPrinters.SelectedItem.ToString();
-			szPrinterName = s;
+			szPrinterName = comboPrinters.SelectedItem.ToString();
 			Microsoft.Win32.RegistryKey curUser = Microsoft.Win32.Registry.CurrentUser;
 			try
 			{
@@ -902,9 +897,7 @@ namespace Print1
 				textSolenoid00, textSolenoid01, textSolenoid02, textSolenoid03, textSolenoid04, textSolenoid05, textSolenoid06, 
 				textSolenoid07, textSolenoid08, textSolenoid09, textSolenoid10, textSolenoid11, textSolenoid12 };
 			int count = 0;
-			string PJL;
-
-			PJL = "\x1b%-12345X";
+			string PJL = "\x1b%-12345X";
 			string escCmd = "@PJL INFO SOLENOIDS";
 
 			RawPrinterHelper.SendStringToPrinter(szPrinterName, PJL + escCmd + "\n");
@@ -959,45 +952,38 @@ namespace Print1
 				foreach (string r in q)
 				{
 					int k = r.IndexOf('=');
-					string s;
 					if (k < 2)
 					{
 						continue; // expect something like 04 or 05 before the equal sign
 					}
 					if (r.Contains("MODEL"))
 					{
-						s = r.Substring(k + 1);
-						labelModelName.Text = s;
+						labelModelName.Text = r.Substring(k + 1);
 						parsed++;
 					}
 					else if (r.Contains("REVDATE"))
 					{
-						s = r.Substring(k + 1);
-						labelAtmel.Text = s;
+						labelAtmel.Text = r.Substring(k + 1);
 						parsed++;
 					}
 					else if (r.Contains("SERIALNUMBER"))
 					{
-						s = r.Substring(k + 1);
-						labelSerialNumber.Text = s;
+						labelSerialNumber.Text = r.Substring(k + 1);
 						parsed++;
 					}
 					else if (r.Contains("STM8DATE"))
 					{
-						s = r.Substring(k + 1);
-						labelSTM8.Text = s;
+						labelSTM8.Text = r.Substring(k + 1);
 						parsed++;
 					}
 					else if (r.Contains("FWPRIMARY"))
 					{
-						s = r.Substring(k + 1); 
-						labelFirmware.Text = s;
+						labelFirmware.Text = r.Substring(k + 1);
 						parsed++;   
 					}
 					else if (r.Contains("FWSECONDARY"))
 					{
-						s = r.Substring(k + 1);
-						labelSTM8Ver.Text = s;
+						labelSTM8Ver.Text = r.Substring(k + 1);
 						parsed++;
 					}
 					else
@@ -1115,12 +1101,10 @@ namespace Print1
 				return;
 			}
 
-			string s = "";
 			int count = ColumbiaFirmware.GetLength();
 			for (i = 0; i < count; i++)
 			{
-				s = ColumbiaFirmware.GetString(i);
-				comboVariables.Items.Add(s);
+				comboVariables.Items.Add(ColumbiaFirmware.GetString(i));
 			}
 
 			if (textSerialNumber.Text.Length == 0)
@@ -1138,7 +1122,6 @@ namespace Print1
 		private void comboVariables_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int i = comboVariables.SelectedIndex;
-			string s = "";
 			if (ColumbiaFirmware.GetSettable(i))
 			{
 				buttonSet.Enabled = true;
@@ -1147,9 +1130,7 @@ namespace Print1
 			{
 				buttonSet.Enabled = false;
 			}
-			s = ColumbiaFirmware.GetString(i);
-			string z = DINQUIRE(s);
-			textValue.Text = z;
+			textValue.Text = DINQUIRE(ColumbiaFirmware.GetString(i));
 		}
 
 		private void tabService_Enter(object sender, System.EventArgs e)
