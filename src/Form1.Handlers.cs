@@ -944,7 +944,7 @@ namespace Print1
 			// The text is split on '@' and form feed, and '@' is added back to each piece. Lines
 			// where '=' comes before index 2 are skipped. The return value is how many known
 			// fields were shown.
-			string[] messages = szVersionInfo.Split(new char[3] { '@', '\f', '\x0c' });
+			string[] messages = szVersionInfo.Split(new char[2] { '@', '\f' });
 			int parsed = 0;
 			foreach (string p in messages)
 			{
