@@ -2269,6 +2269,7 @@ namespace Print1 {
             // 
             // buttonResetSerialNumber
             // 
+            this.buttonResetSerialNumber.Enabled = false;
             this.buttonResetSerialNumber.Location = new System.Drawing.Point(194, 66);
             this.buttonResetSerialNumber.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
             this.buttonResetSerialNumber.Name = "buttonResetSerialNumber";

@@ -106,6 +106,16 @@ namespace RogueToolbox.Tests
 		}
 
 		[Fact]
+		public void ResetStaysBehindTheAdminRightWhenTheLegacyTabReadTheSerialFirst()
+		{
+			Open();
+			Do("tabLegacy_Enter");
+			Do("tabService_Enter");
+			Assert.Equal("RV1312010001", Text("textSerialNumber"));
+			Assert.False(Get<Button>("buttonResetSerialNumber").Enabled);
+		}
+
+		[Fact]
 		public void SetNvramShowsAVariableAndWritesAWritableOne()
 		{
 			Open();
